@@ -1,0 +1,45 @@
+using SelreVik.Revit.FramingExtensions4D.Classes.Profile;
+using SelreVik.Revit.FramingExtensions4D.Classes.Selection;
+using Autodesk.Revit.DB;
+using System.Linq;
+using System.Collections.Generic;
+using SelreVik.CncUtils.Services.FrameServices;
+
+namespace SelreVik.CncWood.Service.Frame.LayeredFrame
+{
+    public class CncAssemblyFrame : CncFrameBase
+    {
+        private List<WallAndFrames> _wallsAndFrames;
+        private CncAssemblyFrame(List<WallAndFrames> wallsAndFrames)
+        {
+            _wallsAndFrames = wallsAndFrames;
+        }
+        public static ExportedHostTypeSetter Init(AssemblyInstance assemblyInstance, List<WallAndFrames> framedHosts)
+        {
+            var c = new CncAssemblyFrame(framedHosts);
+            c.SetHostElement(assemblyInstance);
+            // Walls lacking a direct frame host are skipped here but stay in _wallsAndFrames.
+            c.SetAssemblyHostElements(framedHosts.Where(x => x.FrameHost?.DirectFrameHost != null).Select(x => x.FrameHost.DirectFrameHost).ToList());
+            return c;
+        }
+        public override FrameVectors GetFrameVectors()
+        {
+            // Cached once set; while null, every call retries.
+            if (_frameVectors == null)
+            {
+                // A constructor exception ends the search with null, so later walls aren't tried
+                // in that call.
+                try
+                {
+                    foreach (var h in _wallsAndFrames)
+                    {
+                        _frameVectors = new FrameVectors(h.FrameHost);
+                        if (_frameVectors != null) break;
+                    }
+                }
+                catch { }
+            }
+            return _frameVectors;
+        }
+    }
+}

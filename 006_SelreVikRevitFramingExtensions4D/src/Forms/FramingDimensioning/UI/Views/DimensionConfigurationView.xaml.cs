@@ -1,0 +1,18 @@
+using System.Windows.Controls;
+
+namespace SelreVik.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
+{
+    /// <summary>
+    /// Interaction logic for DimensionConfigurationView.xaml
+    /// </summary>
+    public partial class DimensionConfigurationView : UserControl
+    {
+        /// <summary>
+        /// Loads the XAML only; layout and bindings are defined in markup.
+        /// </summary>
+        public DimensionConfigurationView()
+        {
+            InitializeComponent();
+        }
+    }
+}
