@@ -2,6 +2,14 @@ namespace SelreVik.Common.ValueProviders.Interfaces
 {
 
 	/// <summary>
+	/// Supplies a value computed from one input.
+	/// </summary>
+	public interface IValueProvider<T, TValue>
+{
+	TValue Provide(T item);
+}
+
+	/// <summary>
 	/// Supplies a value computed from two inputs of independent types.
 	/// </summary>
 	public interface IValueProvider<T, Y, TValue>

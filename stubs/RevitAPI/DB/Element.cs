@@ -1,0 +1,72 @@
+// Stand-in for the CAD host's API (Autodesk.Revit.DB): elements, their ids, types and categories.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Autodesk.Revit.DB
+{
+    public class ElementId : IEquatable<ElementId>
+    {
+        public static readonly ElementId InvalidElementId = new ElementId(-1);
+
+        public ElementId(int id) { IntegerValue = id; }
+
+        public ElementId(BuiltInCategory category) : this((int)category) { }
+
+        public int IntegerValue { get; }
+
+        public bool Equals(ElementId other) => other is not null && other.IntegerValue == IntegerValue;
+
+        public override bool Equals(object obj) => Equals(obj as ElementId);
+
+        public override int GetHashCode() => IntegerValue;
+
+        public static bool operator ==(ElementId a, ElementId b) => a is null ? b is null : a.Equals(b);
+
+        public static bool operator !=(ElementId a, ElementId b) => !(a == b);
+
+        public override string ToString() => IntegerValue.ToString();
+    }
+
+    public class Category
+    {
+        public Category(BuiltInCategory builtInCategory, string name)
+        {
+            BuiltInCategory = builtInCategory;
+            Name = name;
+        }
+
+        public ElementId Id => new ElementId(BuiltInCategory);
+        public string Name { get; }
+        public BuiltInCategory BuiltInCategory { get; }
+    }
+
+    public class Element
+    {
+        private ElementId _typeId = ElementId.InvalidElementId;
+
+        public Document Document { get; internal set; }
+        public ElementId Id { get; internal set; } = ElementId.InvalidElementId;
+        public string UniqueId { get; internal set; } = Guid.NewGuid().ToString();
+        public virtual string Name { get; set; } = "";
+        public Category Category { get; set; }
+
+        /// <summary>The element's parameters; a model is built by adding to this list.</summary>
+        public List<Parameter> Parameters { get; } = new List<Parameter>();
+
+        public Parameter LookupParameter(string name) => Parameters.FirstOrDefault(p => p.Definition.Name == name);
+
+        public ElementId GetTypeId() => _typeId;
+
+        public ElementId ChangeTypeId(ElementId typeId) => _typeId = typeId;
+    }
+
+    public class ElementType : Element
+    {
+        public string FamilyName { get; set; } = "";
+    }
+
+    public class FamilySymbol : ElementType
+    {
+    }
+}

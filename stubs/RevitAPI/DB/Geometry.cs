@@ -1,0 +1,82 @@
+// Stand-in for the CAD host's API (Autodesk.Revit.DB): points, vectors and bounded lines with
+// their arithmetic.
+using System;
+using System.Globalization;
+
+namespace Autodesk.Revit.DB
+{
+    public class XYZ
+    {
+        public static XYZ Zero { get; } = new XYZ(0, 0, 0);
+        public static XYZ BasisX { get; } = new XYZ(1, 0, 0);
+        public static XYZ BasisY { get; } = new XYZ(0, 1, 0);
+        public static XYZ BasisZ { get; } = new XYZ(0, 0, 1);
+
+        public XYZ(double x, double y, double z)
+        {
+            X = x;
+            Y = y;
+            Z = z;
+        }
+
+        public double X { get; }
+        public double Y { get; }
+        public double Z { get; }
+
+        public static XYZ operator +(XYZ a, XYZ b) => new XYZ(a.X + b.X, a.Y + b.Y, a.Z + b.Z);
+        public static XYZ operator -(XYZ a, XYZ b) => new XYZ(a.X - b.X, a.Y - b.Y, a.Z - b.Z);
+        public static XYZ operator -(XYZ a) => new XYZ(-a.X, -a.Y, -a.Z);
+        public static XYZ operator *(XYZ a, double d) => new XYZ(a.X * d, a.Y * d, a.Z * d);
+        public static XYZ operator *(double d, XYZ a) => a * d;
+        public static XYZ operator /(XYZ a, double d) => new XYZ(a.X / d, a.Y / d, a.Z / d);
+
+        public XYZ Add(XYZ other) => this + other;
+        public XYZ Subtract(XYZ other) => this - other;
+        public XYZ Multiply(double d) => this * d;
+        public XYZ Negate() => -this;
+        public double DotProduct(XYZ o) => X * o.X + Y * o.Y + Z * o.Z;
+        public XYZ CrossProduct(XYZ o) => new XYZ(Y * o.Z - Z * o.Y, Z * o.X - X * o.Z, X * o.Y - Y * o.X);
+        public double GetLength() => Math.Sqrt(DotProduct(this));
+        public double DistanceTo(XYZ o) => (this - o).GetLength();
+        public bool IsZeroLength() => GetLength() < 1e-9;
+        public XYZ Normalize() => IsZeroLength() ? Zero : this / GetLength();
+        public bool IsAlmostEqualTo(XYZ o) => DistanceTo(o) < 1e-9;
+
+        public override string ToString() => string.Format(CultureInfo.InvariantCulture, "({0}, {1}, {2})", X, Y, Z);
+    }
+
+    public abstract class Curve
+    {
+        public abstract XYZ GetEndPoint(int index);
+        public abstract double Length { get; }
+    }
+
+    public class Line : Curve
+    {
+        private readonly XYZ _start;
+        private readonly XYZ _end;
+
+        private Line(XYZ start, XYZ end)
+        {
+            _start = start;
+            _end = end;
+        }
+
+        public static Line CreateBound(XYZ start, XYZ end)
+        {
+            if (start.IsAlmostEqualTo(end)) throw new ArgumentException("The line is too short.");
+            return new Line(start, end);
+        }
+
+        public override XYZ GetEndPoint(int index) => index switch
+        {
+            0 => _start,
+            1 => _end,
+            _ => throw new ArgumentOutOfRangeException(nameof(index))
+        };
+
+        public override double Length => _start.DistanceTo(_end);
+        public XYZ Origin => _start;
+        public XYZ Direction => (_end - _start).Normalize();
+    }
+}

@@ -1,0 +1,38 @@
+// Stand-in for the CAD host's API (Autodesk.Revit.UI): no user interface runs here; a task
+// dialog prints its text.
+using System;
+using Autodesk.Revit.DB;
+
+namespace Autodesk.Revit.UI
+{
+    public enum TaskDialogResult
+    {
+        None,
+        Ok,
+        Cancel,
+        Close
+    }
+
+    public static class TaskDialog
+    {
+        public static TaskDialogResult Show(string title, string mainInstruction)
+        {
+            Console.WriteLine(title + ": " + mainInstruction);
+            return TaskDialogResult.Close;
+        }
+    }
+
+    public class UIDocument
+    {
+        public UIDocument(Document document) { Document = document; }
+
+        public Document Document { get; }
+    }
+}
+
+namespace Autodesk.Revit.UI.Events
+{
+    public class DialogBoxShowingEventArgs : EventArgs
+    {
+    }
+}
