@@ -2,6 +2,14 @@ namespace SelreVik.Common.ValueProviders.Interfaces
 {
 
 	/// <summary>
+	/// Supplies a value.
+	/// </summary>
+	public interface IValueProvider<TValue>
+{
+	TValue Provide();
+}
+
+	/// <summary>
 	/// Supplies a value computed from one input.
 	/// </summary>
 	public interface IValueProvider<T, TValue>

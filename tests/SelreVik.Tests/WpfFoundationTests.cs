@@ -1,0 +1,93 @@
+using System.Collections.Generic;
+using System.ComponentModel;
+using SelreVik.Utilities;
+using SelreVik.Wpf.Extensions.Base;
+using SelreVik.Wpf.Extensions.EventsHandlers.WeakAction;
+using SelreVik.Wpf.Extensions.ObservableCollections;
+using Xunit;
+
+namespace SelreVik.Tests
+{
+    public class WpfFoundationTests
+    {
+        private class Item : INotifyPropertyChanged
+        {
+            public event PropertyChangedEventHandler PropertyChanged;
+            public void Change(string name) => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(name));
+        }
+
+        private class Receiver
+        {
+            public readonly List<string> Received = new List<string>();
+            public void Take(string value) => Received.Add(value);
+            public bool Answer() => true;
+        }
+
+        [Fact]
+        public void CloseRequestReachesSubscribersWithTheResult()
+        {
+            var model = new ViewModelBaseWithUIValidation();
+            var results = new List<bool>();
+            model.Close += results.Add;
+
+            Assert.True(model.CanClose());
+            model.CloseView(true);
+            model.Close -= results.Add;
+            model.CloseView(false);
+
+            Assert.Equal(new[] { true }, results);
+        }
+
+        [Fact]
+        public void RelayCommandRequeriesOnlyWhenAsked()
+        {
+            var allowed = false;
+            var executed = new List<object>();
+            var command = new RelayCommand(executed.Add, _ => allowed);
+            var requeries = 0;
+            command.CanExecuteChanged += (s, e) => requeries++;
+
+            Assert.False(command.CanExecute(null));
+            allowed = true;
+            command.OnCanExecuteChanged();
+            Assert.True(command.CanExecute(null));
+            command.Execute("p");
+
+            Assert.Equal(1, requeries);
+            Assert.Equal(new object[] { "p" }, executed);
+        }
+
+        [Fact]
+        public void WeakActionsAndFunctionsRunWhileTheirTargetLives()
+        {
+            var receiver = new Receiver();
+            new WeakAction<string>(receiver.Take).Execute("weak");
+            new WeakAction<string>(receiver.Take, true).Execute("kept");
+
+            Assert.Equal(new[] { "weak", "kept" }, receiver.Received);
+            Assert.True(new WeakFunc<bool>(receiver.Answer).Execute());
+        }
+
+        [Fact]
+        public void ItemChangesAreHeardOnlyWhileTheItemIsInTheCollection()
+        {
+            var kept = new Item();
+            var removed = new Item();
+            var cleared = new Item();
+            var collection = new ObservableCollectionEx<Item> { kept, removed };
+            var heard = new List<object>();
+            collection.ItemPropertyChanged += (s, e) => heard.Add(s);
+
+            collection.Remove(removed);
+            removed.Change("A");
+            kept.Change("A");
+            collection[0] = cleared;
+            kept.Change("B");
+            cleared.Change("B");
+            collection.Clear();
+            cleared.Change("C");
+
+            Assert.Equal(new object[] { kept, cleared }, heard);
+        }
+    }
+}
