@@ -6,8 +6,6 @@ namespace Autodesk.Revit.DB
         INVALID = -1,
         OST_Walls = -2000011,
         OST_Floors = -2000032,
-        OST_Roofs = -2000035,
-        OST_StructuralFraming = -2001320,
-        OST_Dimensions = -2000260
+        OST_Roofs = -2000035
     }
 }

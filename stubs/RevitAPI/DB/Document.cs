@@ -12,7 +12,16 @@ namespace Autodesk.Revit.DB
         private readonly List<Element> _elements = new List<Element>();
         private int _lastId;
 
+        public Document()
+        {
+            Create = new Creation.Document(this);
+        }
+
         public string Title { get; set; } = "";
+
+        public Creation.Document Create { get; }
+
+        public View ActiveView { get; internal set; }
 
         /// <summary>Puts an element into the model, giving it the next id.</summary>
         public T Add<T>(T element) where T : Element

@@ -51,6 +51,18 @@ namespace Autodesk.Revit.DB
         public virtual string Name { get; set; } = "";
         public Category Category { get; set; }
 
+        private Location _location;
+
+        public Location Location
+        {
+            get => _location;
+            set
+            {
+                _location = value;
+                if (value != null) value.Element = this;
+            }
+        }
+
         /// <summary>The element's parameters; a model is built by adding to this list.</summary>
         public List<Parameter> Parameters { get; } = new List<Parameter>();
 

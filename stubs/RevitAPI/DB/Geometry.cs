@@ -47,8 +47,20 @@ namespace Autodesk.Revit.DB
 
     public abstract class Curve
     {
+        private Element _owner;
+
         public abstract XYZ GetEndPoint(int index);
         public abstract double Length { get; }
+
+        /// <summary>A reference to the end point, standing for the curve's element where it has one.</summary>
+        public Reference GetEndPointReference(int index) => new Reference(_owner, GetEndPoint(index));
+
+        internal Curve WithOwner(Element owner)
+        {
+            var copy = (Curve)MemberwiseClone();
+            copy._owner = owner;
+            return copy;
+        }
     }
 
     public class Line : Curve

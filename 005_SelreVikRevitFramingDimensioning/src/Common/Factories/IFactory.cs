@@ -1,0 +1,6 @@
+namespace SelreVik.Revit.FramingDimensioning.Common.Factories;
+
+public interface IFactory<TResult, TArg>
+{
+    TResult Create(TArg arg);
+}
