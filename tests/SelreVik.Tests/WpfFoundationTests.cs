@@ -23,6 +23,26 @@ namespace SelreVik.Tests
             public bool Answer() => true;
         }
 
+        private class Base
+        {
+            public int Count { get; set; }
+            public string Name;
+            public int ReadOnly => Count * 2;
+        }
+
+        private class Derived : Base
+        {
+            public double Extra { get; set; }
+        }
+
+        [Fact]
+        public void BaseClassValuesAreCopiedIntoTheDerivedObject()
+        {
+            var target = new Derived { Extra = 1 };
+            ReflectionUtils.CopyBaseClassValuesToDerivedClass<Base, Derived>(new Derived { Count = 3, Name = "n", Extra = 9 }, target);
+            Assert.Equal((3, "n", 1d), (target.Count, target.Name, target.Extra));
+        }
+
         [Fact]
         public void CloseRequestReachesSubscribersWithTheResult()
         {

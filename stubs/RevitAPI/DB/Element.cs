@@ -64,7 +64,7 @@ namespace Autodesk.Revit.DB
         }
 
         /// <summary>The element's parameters; a model is built by adding to this list.</summary>
-        public List<Parameter> Parameters { get; } = new List<Parameter>();
+        public List<Parameter> Parameters { get; internal set; } = new List<Parameter>();
 
         public Parameter LookupParameter(string name) => Parameters.FirstOrDefault(p => p.Definition.Name == name);
 
@@ -76,6 +76,48 @@ namespace Autodesk.Revit.DB
     public class ElementType : Element
     {
         public string FamilyName { get; set; } = "";
+
+        /// <summary>A copy of this type, with copies of its parameters, under a new name in the same document.</summary>
+        public ElementType Duplicate(string name)
+        {
+            var copy = (ElementType)MemberwiseClone();
+            copy.Name = name;
+            copy.UniqueId = Guid.NewGuid().ToString();
+            copy.Parameters = Parameters.Select(p => p.Copy()).ToList();
+            return Document.Add(copy);
+        }
+
+        /// <summary>The type's preview picture; the stand-in holds no pictures, so there is none.</summary>
+        public System.Drawing.Bitmap GetPreviewImage(System.Drawing.Size size) => null;
+    }
+
+    public class HostObject : Element
+    {
+    }
+
+    public class Wall : HostObject
+    {
+        /// <summary>The wall's exterior direction, square to its location line.</summary>
+        public XYZ Orientation { get; set; } = XYZ.BasisY;
+
+        public double Width { get; set; }
+    }
+
+    public class HostObjAttributes : ElementType
+    {
+    }
+
+    public enum WallKind
+    {
+        Unknown = -1,
+        Basic = 0,
+        Curtain = 1,
+        Stacked = 2
+    }
+
+    public class WallType : HostObjAttributes
+    {
+        public WallKind Kind { get; set; } = WallKind.Basic;
     }
 
     public class FamilySymbol : ElementType

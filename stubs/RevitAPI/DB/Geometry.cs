@@ -91,4 +91,18 @@ namespace Autodesk.Revit.DB
         public XYZ Origin => _start;
         public XYZ Direction => (_end - _start).Normalize();
     }
+
+    public class Plane
+    {
+        private Plane(XYZ normal, XYZ origin)
+        {
+            Normal = normal.Normalize();
+            Origin = origin;
+        }
+
+        public static Plane CreateByNormalAndOrigin(XYZ normal, XYZ origin) => new Plane(normal, origin);
+
+        public XYZ Normal { get; }
+        public XYZ Origin { get; }
+    }
 }

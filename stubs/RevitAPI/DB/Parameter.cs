@@ -53,6 +53,8 @@ namespace Autodesk.Revit.DB
         public bool Set(double value) => Store(StorageType.Double, value);
         public bool Set(ElementId value) => Store(StorageType.ElementId, value);
 
+        internal Parameter Copy() => (Parameter)MemberwiseClone();
+
         private bool Store(StorageType type, object value)
         {
             if (IsReadOnly || type != StorageType) return false;

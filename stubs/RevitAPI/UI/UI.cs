@@ -42,3 +42,15 @@ namespace Autodesk.Revit.UI.Events
     {
     }
 }
+
+namespace Autodesk.Revit.UI.Selection
+{
+    using Autodesk.Revit.DB;
+
+    /// <summary>Decides what the user may pick.</summary>
+    public interface ISelectionFilter
+    {
+        bool AllowElement(Element elem);
+        bool AllowReference(Reference reference, XYZ position);
+    }
+}
