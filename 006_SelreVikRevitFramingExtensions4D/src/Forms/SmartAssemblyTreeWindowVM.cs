@@ -391,7 +391,7 @@ namespace SelreVik.Revit.FramingExtensions4D.Forms {
     public class SmartDimensioningTabProvider : TreeViewTabProviderBase {
         public SmartDimensioningTabProvider() {
             TAG = "SmartDimensioningTabTemplate";
-            DisplayName = Localization.GetString("globalCaptionSmartDimensions");
+            DisplayName = Ac.Mui.Localization.GetString("globalCaptionSmartDimensions");
             TabOutterImage = "pack://application:,,,/SelreVik.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\TabSide\\SmartDimensionsSide.png";
             TabInnerImage = "pack://application:,,,/SelreVik.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tabs\\SmartDimensionsBottom.png";
         }

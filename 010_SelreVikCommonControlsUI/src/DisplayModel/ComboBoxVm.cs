@@ -1,17 +1,14 @@
 using System.Collections.ObjectModel;
-using System.ComponentModel;
-using System.Runtime.CompilerServices;
 using SelreVik.Common.Model;
+using SelreVik.Wpf.Extensions.Base;
 
 namespace SelreVik.CommonControls.UI.DisplayModel
 {
     /// <summary>View model of a combo box: the items it offers and the chosen value.</summary>
-    public class ComboBoxVm<T> : INotifyPropertyChanged
+    public class ComboBoxVm<T> : BindableBase
     {
         private ObservableCollection<DisplayModel<T>> _availableItems;
         private T _currentItem;
-
-        public event PropertyChangedEventHandler PropertyChanged;
 
         public ObservableCollection<DisplayModel<T>> AvailableItems
         {
@@ -24,17 +21,5 @@ namespace SelreVik.CommonControls.UI.DisplayModel
             get => _currentItem;
             set => SetProperty(ref _currentItem, value);
         }
-
-        /// <summary>Stores a changed value and tells the listeners; false when the value was the same.</summary>
-        protected bool SetProperty<TF>(ref TF field, TF value, [CallerMemberName] string propertyName = null)
-        {
-            if (Equals(field, value)) return false;
-            field = value;
-            OnPropertyChanged(propertyName);
-            return true;
-        }
-
-        protected void OnPropertyChanged([CallerMemberName] string propertyName = null) =>
-            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
     }
 }

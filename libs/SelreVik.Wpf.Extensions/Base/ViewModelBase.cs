@@ -1,6 +1,4 @@
 using System;
-using System.ComponentModel;
-using System.Runtime.CompilerServices;
 
 namespace SelreVik.Wpf.Extensions.Base
 {
@@ -8,10 +6,8 @@ namespace SelreVik.Wpf.Extensions.Base
     /// Base of the view models of windows: the view calls ViewLoaded once it has loaded, asks
     /// CanClose before it closes, and closes when the model raises Close through CloseView.
     /// </summary>
-    public class ViewModelBase : INotifyPropertyChanged
+    public class ViewModelBase : BindableBase
     {
-        public event PropertyChangedEventHandler PropertyChanged;
-
         public event Action<bool> Close;
 
         public virtual void ViewLoaded()
@@ -22,9 +18,6 @@ namespace SelreVik.Wpf.Extensions.Base
 
         /// <summary>Asks the view to close with the given dialog result.</summary>
         public void CloseView(bool result) => Close?.Invoke(result);
-
-        protected void OnPropertyChanged([CallerMemberName] string propertyName = null) =>
-            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
     }
 
     /// <summary>Base of the view models whose views validate their input.</summary>

@@ -34,3 +34,21 @@ namespace Autodesk.Revit.DB.Analysis
     {
     }
 }
+
+namespace Autodesk.Revit.Attributes
+{
+    public enum TransactionMode
+    {
+        Manual,
+        ReadOnly
+    }
+
+    /// <summary>Tells the host how a command's changes are wrapped in transactions.</summary>
+    [System.AttributeUsage(System.AttributeTargets.Class)]
+    public class TransactionAttribute : System.Attribute
+    {
+        public TransactionAttribute(TransactionMode mode) { Mode = mode; }
+
+        public TransactionMode Mode { get; }
+    }
+}

@@ -1,5 +1,3 @@
-using System.ComponentModel;
-using System.Runtime.CompilerServices;
 using System.Windows.Input;
 using SelreVik.CommonControls.UI.TreeConfiguration.Classes.Interfaces;
 using SelreVik.Wpf.Extensions.Base;
@@ -16,7 +14,7 @@ namespace SelreVik.CommonControls.UI.TreeConfiguration.Classes.Interfaces
 namespace SelreVik.CommonControls.UI.TreeConfiguration.Classes
 {
     /// <summary>A tab with its caption and pictures; the window hears when they change.</summary>
-    public class TreeViewTabProviderBase : ITreeViewTabProvider, INotifyPropertyChanged
+    public class TreeViewTabProviderBase : BindableBase, ITreeViewTabProvider
     {
         private string _tag;
         private string _displayName;
@@ -26,24 +24,15 @@ namespace SelreVik.CommonControls.UI.TreeConfiguration.Classes
         private bool _tabOutterImageVisible = true;
         private object _data;
 
-        public event PropertyChangedEventHandler PropertyChanged;
-
-        public string TAG { get => _tag; set => Set(ref _tag, value); }
-        public string DisplayName { get => _displayName; set => Set(ref _displayName, value); }
-        public string GroupBoxDisplayName { get => _groupBoxDisplayName; set => Set(ref _groupBoxDisplayName, value); }
-        public string TabOutterImage { get => _tabOutterImage; set => Set(ref _tabOutterImage, value); }
-        public string TabInnerImage { get => _tabInnerImage; set => Set(ref _tabInnerImage, value); }
-        public bool TabOutterImageVisible { get => _tabOutterImageVisible; set => Set(ref _tabOutterImageVisible, value); }
+        public string TAG { get => _tag; set => SetProperty(ref _tag, value); }
+        public string DisplayName { get => _displayName; set => SetProperty(ref _displayName, value); }
+        public string GroupBoxDisplayName { get => _groupBoxDisplayName; set => SetProperty(ref _groupBoxDisplayName, value); }
+        public string TabOutterImage { get => _tabOutterImage; set => SetProperty(ref _tabOutterImage, value); }
+        public string TabInnerImage { get => _tabInnerImage; set => SetProperty(ref _tabInnerImage, value); }
+        public bool TabOutterImageVisible { get => _tabOutterImageVisible; set => SetProperty(ref _tabOutterImageVisible, value); }
 
         /// <summary>What the tab's page edits.</summary>
-        public object Data { get => _data; set => Set(ref _data, value); }
-
-        protected void Set<T>(ref T field, T value, [CallerMemberName] string propertyName = null)
-        {
-            if (Equals(field, value)) return;
-            field = value;
-            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
-        }
+        public object Data { get => _data; set => SetProperty(ref _data, value); }
     }
 
     /// <summary>
