@@ -6,6 +6,12 @@ namespace Autodesk.Revit.DB
         INVALID = -1,
         OST_Walls = -2000011,
         OST_Floors = -2000032,
-        OST_Roofs = -2000035
+        OST_Roofs = -2000035,
+        OST_GenericModel = -2000151,
+        OST_DuctFitting = -2008010,
+        OST_PipeFitting = -2008049,
+        OST_CableTrayFitting = -2008126,
+        OST_ConduitFitting = -2008128,
+        OST_FabricationDuctwork = -2008193
     }
 }

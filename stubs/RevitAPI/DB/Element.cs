@@ -68,6 +68,9 @@ namespace Autodesk.Revit.DB
 
         public Parameter LookupParameter(string name) => Parameters.FirstOrDefault(p => p.Definition.Name == name);
 
+        public Parameter get_Parameter(BuiltInParameter parameterId) =>
+            Parameters.FirstOrDefault(p => p.Definition.BuiltInParameter == parameterId);
+
         public ElementId GetTypeId() => _typeId;
 
         public ElementId ChangeTypeId(ElementId typeId) => _typeId = typeId;
@@ -122,5 +125,39 @@ namespace Autodesk.Revit.DB
 
     public class FamilySymbol : ElementType
     {
+        public Family Family { get; set; }
+    }
+
+    public enum FamilyPlacementType
+    {
+        Invalid = -1,
+        OneLevelBased,
+        OneLevelBasedHosted,
+        TwoLevelsBased,
+        ViewBased,
+        WorkPlaneBased,
+        CurveBased,
+        CurveBasedDetail,
+        CurveDrivenStructural,
+        Adaptive
+    }
+
+    /// <summary>The kind of a fitting family, kept in its FAMILY_CONTENT_PART_TYPE parameter.</summary>
+    public enum PartType
+    {
+        Undefined,
+        Normal,
+        Elbow,
+        Tee,
+        Cross,
+        Transition,
+        Union,
+        Cap,
+        Wye
+    }
+
+    public class Family : Element
+    {
+        public FamilyPlacementType FamilyPlacementType { get; set; }
     }
 }

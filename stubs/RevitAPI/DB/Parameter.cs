@@ -13,20 +13,41 @@ namespace Autodesk.Revit.DB
         ElementId
     }
 
+    public enum BuiltInParameter
+    {
+        INVALID = -1,
+        FAMILY_CONTENT_PART_TYPE = -1002361
+    }
+
     public class Definition
     {
-        public Definition(string name) { Name = name; }
+        public Definition(string name, BuiltInParameter builtInParameter = BuiltInParameter.INVALID)
+        {
+            Name = name;
+            BuiltInParameter = builtInParameter;
+        }
 
         public string Name { get; }
+        public BuiltInParameter BuiltInParameter { get; }
     }
 
     public class Parameter
     {
         private object _value;
 
-        public Parameter(string name, StorageType storageType, bool isReadOnly = false)
+        public Parameter(BuiltInParameter builtInParameter, StorageType storageType)
+            : this(new Definition(builtInParameter.ToString(), builtInParameter), storageType, false)
         {
-            Definition = new Definition(name);
+        }
+
+        public Parameter(string name, StorageType storageType, bool isReadOnly = false)
+            : this(new Definition(name), storageType, isReadOnly)
+        {
+        }
+
+        private Parameter(Definition definition, StorageType storageType, bool isReadOnly)
+        {
+            Definition = definition;
             StorageType = storageType;
             IsReadOnly = isReadOnly;
         }

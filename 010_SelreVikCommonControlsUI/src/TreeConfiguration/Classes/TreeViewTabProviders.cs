@@ -58,3 +58,22 @@ namespace SelreVik.CommonControls.UI.TreeConfiguration.Classes
         public ICommand RemoveTabCommand { get; }
     }
 }
+
+namespace SelreVik.CommonControls.UI.TreeConfiguration.Classes
+{
+    /// <summary>
+    /// An add/remove tab whose picture changes while the mouse is over it: the 3D version of its
+    /// 2D inner picture.
+    /// </summary>
+    public class MouseMoveChangeImageTabBase : TreeViewTabProviderWithAddRemove
+    {
+        protected MouseMoveChangeImageTabBase(WeakAction<TreeViewTabProviderWithAddRemove> addTabAction,
+            WeakAction<TreeViewTabProviderWithAddRemove> removeTabAction, WeakFunc<bool> canAddTab, WeakFunc<bool> canRemoveTab)
+            : base(addTabAction, removeTabAction, canAddTab, canRemoveTab)
+        {
+        }
+
+        /// <summary>The picture shown while the mouse is over the tab.</summary>
+        public string TabMouseOverImage => TabInnerImage?.Replace("_2D", "_3D");
+    }
+}
