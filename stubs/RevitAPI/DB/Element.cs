@@ -161,3 +161,11 @@ namespace Autodesk.Revit.DB
         public FamilyPlacementType FamilyPlacementType { get; set; }
     }
 }
+
+namespace Autodesk.Revit.DB
+{
+    /// <summary>An assembly of elements.</summary>
+    public class AssemblyInstance : Element
+    {
+    }
+}
