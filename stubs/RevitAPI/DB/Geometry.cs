@@ -106,3 +106,20 @@ namespace Autodesk.Revit.DB
         public XYZ Origin { get; }
     }
 }
+
+namespace Autodesk.Revit.DB
+{
+    /// <summary>A placement: a translation (the stand-in's transforms do not rotate).</summary>
+    public class Transform
+    {
+        private Transform(XYZ origin) { Origin = origin; }
+
+        public static Transform Identity => new Transform(XYZ.Zero);
+
+        public static Transform CreateTranslation(XYZ vector) => new Transform(vector);
+
+        public XYZ Origin { get; }
+
+        public XYZ OfPoint(XYZ point) => point + Origin;
+    }
+}
