@@ -23,7 +23,7 @@ public static class Program
 {
     public static void Main()
     {
-        var doc = new Document { Title = "Example" };
+        var doc = new Document();
         var uiDoc = new UIDocument(doc);
         var walls = new Category(BuiltInCategory.OST_Walls, "Walls");
         foreach (var (name, configuration) in new[] { ("Exterior 200", "Timber frame"), ("Interior 100", "") })

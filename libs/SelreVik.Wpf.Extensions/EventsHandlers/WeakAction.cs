@@ -20,9 +20,6 @@ namespace SelreVik.Wpf.Extensions.EventsHandlers.WeakAction
             else if (target.Target != null) _weakTarget = new WeakReference(target.Target);
         }
 
-        /// <summary>False once a weakly held target has been collected.</summary>
-        public bool IsAlive => _weakTarget == null || _weakTarget.IsAlive;
-
         protected object Invoke(params object[] args)
         {
             var target = _weakTarget != null ? _weakTarget.Target : _keptTarget;

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 
@@ -10,15 +9,6 @@ namespace SelreVik.Wpf.Extensions.ObservableCollections
     /// </summary>
     public class ObservableCollectionEx<T> : ObservableCollection<T>
     {
-        public ObservableCollectionEx()
-        {
-        }
-
-        public ObservableCollectionEx(IEnumerable<T> items)
-        {
-            foreach (var item in items) Add(item);
-        }
-
         public event PropertyChangedEventHandler ItemPropertyChanged;
 
         protected override void InsertItem(int index, T item)

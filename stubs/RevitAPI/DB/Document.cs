@@ -17,8 +17,6 @@ namespace Autodesk.Revit.DB
             Create = new Creation.Document(this);
         }
 
-        public string Title { get; set; } = "";
-
         public Creation.Document Create { get; }
 
         public View ActiveView { get; internal set; }
@@ -58,10 +56,6 @@ namespace Autodesk.Revit.DB
         public FilteredElementCollector WhereElementIsNotElementType() => Where(e => !(e is ElementType));
 
         public IList<Element> ToElements() => _elements.ToList();
-
-        public ICollection<ElementId> ToElementIds() => _elements.Select(e => e.Id).ToList();
-
-        public Element FirstElement() => _elements.FirstOrDefault();
 
         public IEnumerator<Element> GetEnumerator() => _elements.ToList().GetEnumerator();
 

@@ -11,8 +11,6 @@ namespace Autodesk.Revit.DB
 
         public ElementId(int id) { IntegerValue = id; }
 
-        public ElementId(BuiltInCategory category) : this((int)category) { }
-
         public int IntegerValue { get; }
 
         public bool Equals(ElementId other) => other is not null && other.IntegerValue == IntegerValue;
@@ -36,7 +34,6 @@ namespace Autodesk.Revit.DB
             Name = name;
         }
 
-        public ElementId Id => new ElementId(BuiltInCategory);
         public string Name { get; }
         public BuiltInCategory BuiltInCategory { get; }
     }
@@ -112,10 +109,8 @@ namespace Autodesk.Revit.DB
 
     public enum WallKind
     {
-        Unknown = -1,
-        Basic = 0,
-        Curtain = 1,
-        Stacked = 2
+        Basic,
+        Curtain
     }
 
     public class WallType : HostObjAttributes
@@ -132,14 +127,8 @@ namespace Autodesk.Revit.DB
     {
         Invalid = -1,
         OneLevelBased,
-        OneLevelBasedHosted,
-        TwoLevelsBased,
-        ViewBased,
         WorkPlaneBased,
-        CurveBased,
-        CurveBasedDetail,
-        CurveDrivenStructural,
-        Adaptive
+        CurveBased
     }
 
     /// <summary>The kind of a fitting family, kept in its FAMILY_CONTENT_PART_TYPE parameter.</summary>

@@ -15,11 +15,9 @@ namespace Autodesk.Revit.DB
 
     public enum FailureResolutionType
     {
-        Invalid,
         Default,
         DeleteElements,
-        SetValue,
-        UnlockConstraints
+        SetValue
     }
 
     public class FailureDefinitionId : IEquatable<FailureDefinitionId>

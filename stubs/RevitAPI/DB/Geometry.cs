@@ -27,13 +27,8 @@ namespace Autodesk.Revit.DB
         public static XYZ operator -(XYZ a, XYZ b) => new XYZ(a.X - b.X, a.Y - b.Y, a.Z - b.Z);
         public static XYZ operator -(XYZ a) => new XYZ(-a.X, -a.Y, -a.Z);
         public static XYZ operator *(XYZ a, double d) => new XYZ(a.X * d, a.Y * d, a.Z * d);
-        public static XYZ operator *(double d, XYZ a) => a * d;
         public static XYZ operator /(XYZ a, double d) => new XYZ(a.X / d, a.Y / d, a.Z / d);
 
-        public XYZ Add(XYZ other) => this + other;
-        public XYZ Subtract(XYZ other) => this - other;
-        public XYZ Multiply(double d) => this * d;
-        public XYZ Negate() => -this;
         public double DotProduct(XYZ o) => X * o.X + Y * o.Y + Z * o.Z;
         public XYZ CrossProduct(XYZ o) => new XYZ(Y * o.Z - Z * o.Y, Z * o.X - X * o.Z, X * o.Y - Y * o.X);
         public double GetLength() => Math.Sqrt(DotProduct(this));
@@ -50,7 +45,6 @@ namespace Autodesk.Revit.DB
         private Element _owner;
 
         public abstract XYZ GetEndPoint(int index);
-        public abstract double Length { get; }
 
         /// <summary>A reference to the end point, standing for the curve's element where it has one.</summary>
         public Reference GetEndPointReference(int index) => new Reference(_owner, GetEndPoint(index));
@@ -87,8 +81,6 @@ namespace Autodesk.Revit.DB
             _ => throw new ArgumentOutOfRangeException(nameof(index))
         };
 
-        public override double Length => _start.DistanceTo(_end);
-        public XYZ Origin => _start;
         public XYZ Direction => (_end - _start).Normalize();
     }
 

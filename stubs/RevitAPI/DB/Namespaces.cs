@@ -6,11 +6,7 @@ namespace Autodesk.Revit.DB.Structure
         Undefined,
         Steel,
         Concrete,
-        Wood,
-        Other,
-        PrecastConcrete,
-        Generic,
-        Aluminum
+        Wood
     }
 }
 

@@ -60,7 +60,6 @@ namespace Autodesk.Revit.DB
         public string AsString() => _value as string;
         public int AsInteger() => _value is int i ? i : 0;
         public double AsDouble() => _value is double d ? d : 0;
-        public ElementId AsElementId() => _value as ElementId ?? ElementId.InvalidElementId;
 
         public string AsValueString() => _value switch
         {
@@ -72,7 +71,6 @@ namespace Autodesk.Revit.DB
         public bool Set(string value) => Store(StorageType.String, value);
         public bool Set(int value) => Store(StorageType.Integer, value);
         public bool Set(double value) => Store(StorageType.Double, value);
-        public bool Set(ElementId value) => Store(StorageType.ElementId, value);
 
         internal Parameter Copy() => (Parameter)MemberwiseClone();
 

@@ -60,10 +60,8 @@ namespace Autodesk.Revit.DB
         private readonly List<Reference> _references = new List<Reference>();
 
         public int Size => _references.Count;
-        public bool IsEmpty => _references.Count == 0;
         public Reference get_Item(int index) => _references[index];
         public void Append(Reference reference) => _references.Add(reference);
-        public void Clear() => _references.Clear();
         public IEnumerator GetEnumerator() => _references.GetEnumerator();
     }
 

@@ -5,20 +5,11 @@ using Autodesk.Revit.DB;
 
 namespace Autodesk.Revit.UI
 {
-    public enum TaskDialogResult
-    {
-        None,
-        Ok,
-        Cancel,
-        Close
-    }
-
     public static class TaskDialog
     {
-        public static TaskDialogResult Show(string title, string mainInstruction)
+        public static void Show(string title, string mainInstruction)
         {
             Console.WriteLine(title + ": " + mainInstruction);
-            return TaskDialogResult.Close;
         }
     }
 

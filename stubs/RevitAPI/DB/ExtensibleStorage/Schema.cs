@@ -58,8 +58,6 @@ namespace Autodesk.Revit.DB.ExtensibleStorage
         public AccessLevel ReadAccessLevel { get; }
         public AccessLevel WriteAccessLevel { get; }
 
-        public IList<Field> ListFields() => _fields.AsReadOnly();
-
         public Field GetField(string fieldName) => _fields.FirstOrDefault(f => f.FieldName == fieldName);
     }
 
