@@ -28,7 +28,7 @@ namespace SelreVik.Tests
             tab.TabInnerImage = "inner.png";
 
             Assert.Same(tab, window.TreeNodes.Single().TabsProvider.Single());
-            Assert.Equal(new[] { "TabInnerImage" }, changed);
+            Assert.Equal(new[] { "TabInnerImage", "TabMouseOverImage" }, changed);
         }
 
         [Fact]

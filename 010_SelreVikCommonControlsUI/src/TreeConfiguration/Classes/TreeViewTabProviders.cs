@@ -28,7 +28,19 @@ namespace SelreVik.CommonControls.UI.TreeConfiguration.Classes
         public string DisplayName { get => _displayName; set => SetProperty(ref _displayName, value); }
         public string GroupBoxDisplayName { get => _groupBoxDisplayName; set => SetProperty(ref _groupBoxDisplayName, value); }
         public string TabOutterImage { get => _tabOutterImage; set => SetProperty(ref _tabOutterImage, value); }
-        public string TabInnerImage { get => _tabInnerImage; set => SetProperty(ref _tabInnerImage, value); }
+
+        public string TabInnerImage
+        {
+            get => _tabInnerImage;
+            set
+            {
+                if (SetProperty(ref _tabInnerImage, value)) OnPropertyChanged(nameof(TabMouseOverImage));
+            }
+        }
+
+        /// <summary>The picture shown while the mouse is over the tab: the 3D version of its 2D inner picture.</summary>
+        public string TabMouseOverImage => TabInnerImage?.Replace("_2D", "_3D");
+
         public bool TabOutterImageVisible { get => _tabOutterImageVisible; set => SetProperty(ref _tabOutterImageVisible, value); }
 
         /// <summary>What the tab's page edits.</summary>
@@ -61,10 +73,7 @@ namespace SelreVik.CommonControls.UI.TreeConfiguration.Classes
 
 namespace SelreVik.CommonControls.UI.TreeConfiguration.Classes
 {
-    /// <summary>
-    /// An add/remove tab whose picture changes while the mouse is over it: the 3D version of its
-    /// 2D inner picture.
-    /// </summary>
+    /// <summary>An add/remove tab whose picture changes while the mouse is over it (TabMouseOverImage).</summary>
     public class MouseMoveChangeImageTabBase : TreeViewTabProviderWithAddRemove
     {
         protected MouseMoveChangeImageTabBase(WeakAction<TreeViewTabProviderWithAddRemove> addTabAction,
@@ -72,8 +81,5 @@ namespace SelreVik.CommonControls.UI.TreeConfiguration.Classes
             : base(addTabAction, removeTabAction, canAddTab, canRemoveTab)
         {
         }
-
-        /// <summary>The picture shown while the mouse is over the tab.</summary>
-        public string TabMouseOverImage => TabInnerImage?.Replace("_2D", "_3D");
     }
 }
