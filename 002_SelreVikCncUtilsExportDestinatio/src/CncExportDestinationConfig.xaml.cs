@@ -11,6 +11,7 @@ namespace SelreVik.CncUtils.ExportDestination.View
         {
             // Named controls such as buttonOk stay null until this call runs.
             InitializeComponent();
+            buttonOk.Click += (sender, e) => DialogResult = true;
         }
     }
 }
