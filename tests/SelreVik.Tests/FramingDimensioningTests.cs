@@ -52,12 +52,14 @@ namespace SelreVik.Tests
                 Line.CreateBound(new XYZ(5, 5, 0), new XYZ(3, 3, 0)),
                 Line.CreateBound(XYZ.Zero, new XYZ(1, 0, 0)),
                 Line.CreateBound(XYZ.Zero, new XYZ(-2, 0, 0)),
-                Line.CreateBound(XYZ.Zero, new XYZ(1, 2, 0))
+                Line.CreateBound(XYZ.Zero, new XYZ(1, 2, 0)),
+                Line.CreateBound(XYZ.Zero, new XYZ(20000, 0.996, 0)),
+                Line.CreateBound(new XYZ(0, 5, 0), new XYZ(20000, 6.006, 0))
             };
 
             var groups = lines.GroupBy(l => l, new ParallelLinesDirectionEqualityComparer()).Select(g => g.Count());
 
-            Assert.Equal(new[] { 2, 2, 1 }, groups);
+            Assert.Equal(new[] { 2, 2, 1, 2 }, groups);
         }
 
         [Fact]

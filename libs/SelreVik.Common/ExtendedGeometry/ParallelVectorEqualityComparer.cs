@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using Autodesk.Revit.DB;
 
@@ -8,7 +7,6 @@ namespace SelreVik.ExtendedGeometry
     public class ParallelVectorEqualityComparer : IEqualityComparer<XYZ>
     {
         private const double Tolerance = 1e-6;
-        private const int HashDigits = 4;
 
         public bool Equals(XYZ x, XYZ y)
         {
@@ -16,14 +14,14 @@ namespace SelreVik.ExtendedGeometry
             return x.Normalize().CrossProduct(y.Normalize()).GetLength() <= Tolerance;
         }
 
-        /// <summary>The hash of the unit vector turned to point the same way for both senses.</summary>
+        /// <summary>
+        /// One hash for every vector. Equality within a tolerance chains from any direction to any
+        /// other in small steps, so any hash that told directions apart would split some pair that
+        /// Equals accepts; Equals alone tells the groups apart.
+        /// </summary>
         public int GetHashCode(XYZ vector)
         {
-            var unit = vector.Normalize();
-            var first = Math.Abs(unit.X) > Tolerance ? unit.X : Math.Abs(unit.Y) > Tolerance ? unit.Y : unit.Z;
-            if (first < 0) unit = -unit;
-            return (Math.Round(unit.X, HashDigits) + 0.0, Math.Round(unit.Y, HashDigits) + 0.0, Math.Round(unit.Z, HashDigits) + 0.0)
-                .GetHashCode();
+            return 0;
         }
     }
 }
