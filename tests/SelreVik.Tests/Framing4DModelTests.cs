@@ -116,6 +116,10 @@ namespace SelreVik.Tests
             var doc = new Document();
             var stud = doc.Add(new FamilySymbol { FamilyName = "Stud", Name = "45x95" });
             stud.Parameters.Add(Number(FramingTypeDefinition.DepthParameter, 0.3));
+            stud.Parameters.Add(Number(FramingTypeDefinition.WidthParameter, 0.15));
+            var wider = doc.Add(new FamilySymbol { FamilyName = "Stud", Name = "90x145" });
+            wider.Parameters.Add(Number(FramingTypeDefinition.DepthParameter, 0.5));
+            wider.Parameters.Add(Number(FramingTypeDefinition.WidthParameter, 0.3));
             var definition = new FramingTypeDefinition { FamilyName = "Stud", TypeName = "45x95", IsDepthDefinedByExternalSources = false };
             var item = new CustomJoinItemWithType
             {
@@ -132,7 +136,9 @@ namespace SelreVik.Tests
 
             Assert.Same(stud, provider.GetCustomItemSymbol(item, doc, 0.5, 0).Symbol);
             definition.IsDepthDefinedByExternalSources = true;
-            Assert.Equal(0.5, provider.GetCustomItemSymbol(item, doc, 0.5, 0).Depth, 9);
+            var external = provider.GetCustomItemSymbol(item, doc, 0.5, 0);
+            Assert.Equal(0.5, external.Depth, 9);
+            Assert.Equal(0.15, external.Width, 9);
             item.JoinItemDefinition.RotatedPosition = JoinItemRotatedPositionType.DepthOfType;
             Assert.Equal(0.5, provider.GetCustomItemSymbol(item, doc, 0.5, 0.2).Depth, 9);
         }

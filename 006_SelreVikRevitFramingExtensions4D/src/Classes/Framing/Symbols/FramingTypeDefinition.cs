@@ -20,7 +20,7 @@ namespace SelreVik.Revit.FramingExtensions4D.Classes.Framing.Symbols
 
         /// <summary>
         /// The family type this defines; when the depth comes from outside, the type of that family
-        /// whose depth is the width: found in the document, else made by duplicating the type and
+        /// with the named type's width whose depth is the given width: found in the document, else made by duplicating the type and
         /// setting its depth (inside a transaction). Null when the document has no such type.
         /// </summary>
         public FamilySymbol GetSymbol(Document doc, double width)
@@ -30,7 +30,9 @@ namespace SelreVik.Revit.FramingExtensions4D.Classes.Framing.Symbols
             var symbol = symbols.FirstOrDefault(s => s.Name == TypeName);
             if (symbol == null || !IsDepthDefinedByExternalSources) return symbol;
 
-            var sized = symbols.FirstOrDefault(s => (s.LookupParameter(DepthParameter)?.AsDouble() ?? double.NaN).IsDoublesEqual(width));
+            var typeWidth = new FamilySymbolAndDimensionData(symbol).Width;
+            var sized = symbols.FirstOrDefault(s => (s.LookupParameter(DepthParameter)?.AsDouble() ?? double.NaN).IsDoublesEqual(width)
+                && new FamilySymbolAndDimensionData(s).Width.IsDoublesEqual(typeWidth));
             if (sized != null) return sized;
             var copy = (FamilySymbol)symbol.Duplicate(TypeName + " " + width.ToString(CultureInfo.InvariantCulture));
             copy.LookupParameter(DepthParameter)?.Set(width);
