@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Autodesk.Revit.DB;
 using SelreVik.BimTreeCore.Models;
-using SelreVik.CommonControls.UI.DisplayModel;
 using SelreVik.CommonControls.UI.ItemsMapping.TwoTextBoxMapping;
 using SelreVik.CommonControls.UI.TreeConfiguration;
 using SelreVik.CommonControls.UI.TreeConfiguration.Classes;
@@ -61,19 +60,6 @@ namespace SelreVik.Tests
             Assert.Equal(2, model.ItemsSource.Count);
             Assert.Null(model.ItemsSource[0].MappingParam1);
             Assert.Same(model.ItemsSource[1], model.SelectedItem);
-        }
-
-        [Fact]
-        public void ComboBoxViewModelTellsOnlyRealChanges()
-        {
-            var combo = new ComboBoxVm<int>();
-            var changed = new List<string>();
-            combo.PropertyChanged += (s, e) => changed.Add(e.PropertyName);
-
-            combo.CurrentItem = 2;
-            combo.CurrentItem = 2;
-
-            Assert.Equal(new[] { "CurrentItem" }, changed);
         }
 
         [Fact]

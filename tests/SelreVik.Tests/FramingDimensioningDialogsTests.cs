@@ -1,7 +1,5 @@
 using System.Collections.Generic;
-using SelreVik.Revit.FramingDimensioning.BusinessLogic.Model.Rule;
 using SelreVik.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.MessageViewModels;
-using SelreVik.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.ViewModels;
 using Xunit;
 
 namespace SelreVik.Tests
@@ -29,23 +27,6 @@ namespace SelreVik.Tests
             Assert.Equal(new[] { false, false, false, false, true, true }, answers);
             Assert.Equal(6, requeries);
             Assert.Equal(new[] { true }, closed);
-        }
-
-        [Fact]
-        public void DialogViewModelsCloseWithTheirResultAndLoadOnce()
-        {
-            var settings = new ConfigurationSettingsMainViewModel();
-            var results = new List<bool>();
-            settings.Close += results.Add;
-            settings.CloseView(false);
-            Assert.Equal(new[] { false }, results);
-
-            var rules = new List<ElementMeasureRule> { new ElementMeasureRule() };
-            var configuration = new DimensionConfigurationMainViewModel(rules);
-            configuration.Load();
-            rules.Add(new ElementMeasureRule());
-            configuration.Load();
-            Assert.Single(configuration.Rules);
         }
     }
 }

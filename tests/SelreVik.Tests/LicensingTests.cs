@@ -60,7 +60,7 @@ namespace SelreVik.Tests
         public void StartIfValidDoesNotStartTheProtectedAction()
         {
             var started = false;
-            Dialogs.Catch(() => LicencingValidation.StartIfValid(() => started = true, Licenses.CheckForCncExporterLicense));
+            Assert.Equal(new[] { Warning }, Dialogs.Catch(() => LicencingValidation.StartIfValid(() => started = true, Licenses.CheckForCncExporterLicense)));
             Assert.False(started);
         }
 

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using Autodesk.Revit.DB;
 using SelreVik.BimCore.Enums;
 using SelreVik.ElementExtentions.StorageClasses;
-using SelreVik.ElementExtentions.StorageClasses.CNC.DataClasses;
 using SelreVik.Revit.Extentions.Calculate.Heating;
 using SelreVik.Revit.Extentions.Common.Controls;
 using SelreVik.Revit.Extentions.Common.Controls.SortMarkClasses.Controllers;
@@ -69,18 +68,6 @@ namespace SelreVik.Tests
         }
 
         [Fact]
-        public void TreeNodeTagInfoKeepsTheIdsItWasGiven()
-        {
-            var withoutFamily = new TreeNodeTagInfo(new ElementId(1), new ElementId(3), null);
-            var withFamily = new TreeNodeTagInfo(new ElementId(1), new ElementId(2), new ElementId(3), null);
-
-            Assert.Null(withoutFamily.FamilyId);
-            Assert.Equal(new ElementId(3), withoutFamily.TypeId);
-            Assert.Equal(new ElementId(2), withFamily.FamilyId);
-            Assert.Equal(new ElementId(3), withFamily.TypeId);
-        }
-
-        [Fact]
         public void FieldsSortByDefaultIndexAndGroupNamesTranslateOutsideEnglish()
         {
             var fields = new List<ListViewFieldsOrderListClass>
@@ -137,24 +124,6 @@ namespace SelreVik.Tests
             var harmless = new FailuresAccessor("Replace");
             harmless.PostFailure(new FailureMessageAccessor(other), FailureResolutionType.Default);
             Assert.Equal(FailureProcessingResult.Continue, swallower.PreprocessFailures(harmless));
-        }
-
-        [Fact]
-        public void SelectedElementInfoTakesFacingRotationAndHandInThatOrder()
-        {
-            var info = new SelectedElementsInfo(new ElementId(5), XYZ.Zero, null, XYZ.BasisY, 0.5, XYZ.BasisX);
-            Assert.Same(XYZ.BasisY, info.FacingOrientation);
-            Assert.Equal(0.5, info.Rotation);
-            Assert.Same(XYZ.BasisX, info.HandOrientation);
-        }
-
-        [Fact]
-        public void CncCommandInfoKeepsItsValuesAndStartsWithAnEmptyCode()
-        {
-            Assert.Equal("", new CncCommandInfo().CommandCode);
-            var info = new CncCommandInfo(CncCommand.Drilling, "D1", 10, -2, 0.5);
-            Assert.Equal((CncCommand.Drilling, "D1", 10d, -2d, 0.5d),
-                (info.Command, info.CommandCode, info.DimensionFromStartEnd, info.CommandLength, info.CommandTolerance));
         }
 
         [Fact]

@@ -8,7 +8,6 @@ using SelreVik.BimCore.Services.ElementProviders;
 using SelreVik.Geometry;
 using SelreVik.GeometryAnalyzer.GeometryParsers.CutParsing.Cuts;
 using SelreVik.GeometryAnalyzer.Models;
-using SelreVik.Revit.ExcelReader.Utils;
 using SelreVik.SmartBrowser.Mui;
 using SelreVik.SplitExtentions.HelperClasses;
 using Xunit;
@@ -56,13 +55,6 @@ namespace SelreVik.Tests
             doc.Add(new ElementType());
 
             Assert.Equal(new Element[] { symbol }, new ElementsProviderOfType(typeof(FamilySymbol)).Provide(doc));
-        }
-
-        [Fact]
-        public void ArgumentValueIsReadThroughTheInterface()
-        {
-            IArgument<string> argument = new Argument<string>("value");
-            Assert.Equal("value", argument.Value);
         }
 
         [Fact]

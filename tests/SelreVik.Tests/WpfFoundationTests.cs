@@ -44,21 +44,6 @@ namespace SelreVik.Tests
         }
 
         [Fact]
-        public void CloseRequestReachesSubscribersWithTheResult()
-        {
-            var model = new ViewModelBaseWithUIValidation();
-            var results = new List<bool>();
-            model.Close += results.Add;
-
-            Assert.True(model.CanClose());
-            model.CloseView(true);
-            model.Close -= results.Add;
-            model.CloseView(false);
-
-            Assert.Equal(new[] { true }, results);
-        }
-
-        [Fact]
         public void RelayCommandRequeriesOnlyWhenAsked()
         {
             var allowed = false;

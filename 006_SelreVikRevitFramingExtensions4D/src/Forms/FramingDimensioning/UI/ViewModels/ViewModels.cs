@@ -25,7 +25,6 @@ namespace SelreVik.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.ViewMo
     public class DimensionConfigurationMainViewModel : ViewModelBaseForDetails
     {
         private readonly IEnumerable<ElementMeasureRule> _rules;
-        private bool _isLoaded;
 
         public DimensionConfigurationMainViewModel(IEnumerable<ElementMeasureRule> rules)
         {
@@ -34,12 +33,10 @@ namespace SelreVik.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.ViewMo
 
         public ObservableCollection<ElementMeasureRule> Rules { get; } = new ObservableCollection<ElementMeasureRule>();
 
-        /// <summary>Fills Rules; a second call finds them loaded and does nothing.</summary>
+        /// <summary>Fills Rules with the rules it was given.</summary>
         public void Load()
         {
-            if (_isLoaded) return;
             foreach (var rule in _rules) Rules.Add(rule);
-            _isLoaded = true;
         }
     }
 }
