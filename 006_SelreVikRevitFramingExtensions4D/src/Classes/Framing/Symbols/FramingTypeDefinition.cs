@@ -20,8 +20,9 @@ namespace SelreVik.Revit.FramingExtensions4D.Classes.Framing.Symbols
 
         /// <summary>
         /// The family type this defines; when the depth comes from outside, the type of that family
-        /// with the named type's width whose depth is the given width: found in the document, else made by duplicating the type and
-        /// setting its depth (inside a transaction). Null when the document has no such type.
+        /// with the named type's width whose depth is the given width: found in the document, else
+        /// made by duplicating the type and setting its depth (inside a transaction). Null when the
+        /// document has no such type.
         /// </summary>
         public FamilySymbol GetSymbol(Document doc, double width)
         {
