@@ -126,7 +126,9 @@ namespace SelreVik.Tests
             Assert.True(XYZ.Zero.IsAlmostEqualTo(vectors.Origin) && XYZ.BasisY.IsAlmostEqualTo(vectors.LengthDirection));
             Assert.True(XYZ.BasisZ.IsAlmostEqualTo(vectors.HeightDirection) && (-XYZ.BasisX).IsAlmostEqualTo(vectors.ThicknessDirection));
             Assert.Same(frame, frame.SetExportedHostType(HostType.Wall));
-            Assert.Null(((CncFrameBase)CncAssemblyFrame.Init(assembly, walls.Skip(1).ToList())).GetFrameVectors());
+            var afterUnframed = ((CncFrameBase)CncAssemblyFrame.Init(assembly, walls.Skip(1).ToList())).GetFrameVectors();
+            Assert.True(new XYZ(9, 0, 0).IsAlmostEqualTo(afterUnframed.Origin));
+            Assert.Null(((CncFrameBase)CncAssemblyFrame.Init(assembly, walls.GetRange(1, 2))).GetFrameVectors());
         }
     }
 }

@@ -27,17 +27,16 @@ namespace SelreVik.CncWood.Service.Frame.LayeredFrame
             // Cached once set; while null, every call retries.
             if (_frameVectors == null)
             {
-                // A constructor exception ends the search with null, so later walls aren't tried
-                // in that call.
-                try
+                // A wall whose frame vectors can't be built is skipped, and the next one is tried.
+                foreach (var h in _wallsAndFrames)
                 {
-                    foreach (var h in _wallsAndFrames)
+                    try
                     {
                         _frameVectors = new FrameVectors(h.FrameHost);
                         if (_frameVectors != null) break;
                     }
+                    catch { }
                 }
-                catch { }
             }
             return _frameVectors;
         }

@@ -16,8 +16,9 @@ namespace SelreVik.CncWood.Service.CncDataFormat.Implementations.Btl.CutNamings
                 foreach (var cutTypeNaming in namings)
                 {
                     // Code is expected as ids-suffix; "12/13-2" maps both "12-2" and "13-2" to one
-                    // name.
-                    string[] codeParts = cutTypeNaming.Code.Split('-');
+                    // name. A code without its suffix names no cut and is skipped.
+                    string[] codeParts = cutTypeNaming.Code?.Split('-');
+                    if (codeParts == null || codeParts.Length < 2) continue;
                     string[] specificHomMacIds = codeParts[0].Split('/');
                     foreach (var specificHomMacId in specificHomMacIds)
                     {
