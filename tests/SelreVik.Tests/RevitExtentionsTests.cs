@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using Autodesk.Revit.DB;
 using SelreVik.BimCore.Enums;
 using SelreVik.ElementExtentions.StorageClasses;
+using SelreVik.ElementExtentions.StorageClasses.CNC.DataClasses;
 using SelreVik.Revit.Extentions.Calculate.Heating;
 using SelreVik.Revit.Extentions.Common.Controls;
 using SelreVik.Revit.Extentions.Common.Controls.SortMarkClasses.Controllers;
@@ -142,6 +143,22 @@ namespace SelreVik.Tests
             data.Delete(inserted);
 
             Assert.Equal(new[] { second }, data.Items);
+        }
+
+        [Fact]
+        public void CncCommandInfoTellsBoundViewsOfEveryChange()
+        {
+            var info = new CncCommandInfo();
+            var changed = new List<string>();
+            info.PropertyChanged += (_, e) => changed.Add(e.PropertyName);
+
+            info.Command = CncCommand.Drilling;
+            info.CommandCode = "D1";
+            info.DimensionFromStartEnd = 10;
+            info.CommandTolerance = 0.5;
+            info.CommandLength = 2;
+
+            Assert.Equal(new[] { "Command", "CommandCode", "DimensionFromStartEnd", "CommandTolerance", "CommandLength" }, changed);
         }
     }
 }
