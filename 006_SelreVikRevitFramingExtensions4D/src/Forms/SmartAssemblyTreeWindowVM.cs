@@ -53,8 +53,9 @@ namespace SelreVik.Revit.FramingExtensions4D.Forms {
             catch {
             }
             // This wires VisibilityMainElement to its own handler, not to the preview refresh, so
-            // visibility edits don't update tab pictures from here.
-            _sas.VisibilityMainElement.PropertyChanged += _sas.VisibilityMainElement.SettingsChangeed;
+            // visibility edits don't update tab pictures from here. It is taken off first, so it
+            // is wired once.
+            _sas.VisibilityMainElement.PropertyChanged -= _sas.VisibilityMainElement.SettingsChangeed;
             _sas.VisibilityMainElement.PropertyChanged += _sas.VisibilityMainElement.SettingsChangeed;
             _sas.MainElementSplitOnEquality.PropertyChanged += SettingsChangeed;
             // Subscribes only the items present now. Items added to Priority later won't trigger a

@@ -49,6 +49,7 @@ namespace SelreVik.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
             _title = title;
             Preloader.Load();
             InitializeComponent();
+            _title ??= Title;
             DataContext = viewModel;
             SizeChanged += OnWindowSizeChanged;
             //set sharp angles of the view
@@ -134,8 +135,8 @@ namespace SelreVik.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
         }
         private void btnCollapseClick(object sender, RoutedEventArgs e)
         {
-            // Expanding restores the width recorded on first layout and the constructor's title;
-            // collapsing clears the title.
+            // Expanding restores the width recorded on first layout and the constructor's title,
+            // or the markup's when none was given; collapsing clears the title.
             if (this.Width == _widthCollapsed)
             {
                 this.Width = _widthOnStart;

@@ -2,6 +2,7 @@ using SelreVik.Revit.FramingExtensions4D.FrameHost.HostObjAttributes;
 using Autodesk.Revit.DB;
 using System;
 using System.Drawing;
+using System.Runtime.InteropServices;
 using System.Windows;
 using System.Windows.Interop;
 using System.Windows.Media;
@@ -14,6 +15,9 @@ namespace Ac.Revit.Framing4D.UI.ViewModels
   public class HostObjAttributesInfoExtended : HostObjAttributesInfoBase
   {
     [XmlIgnore] public BitmapSource PreviewImage { get; set; }
+
+    [DllImport("gdi32.dll")]
+    private static extern bool DeleteObject(IntPtr hObject);
 
     public HostObjAttributesInfoExtended()
     {
@@ -44,10 +48,15 @@ namespace Ac.Revit.Framing4D.UI.ViewModels
         FrameHostType = frameHostType;
         
       // Asks for a 256x256 preview and then scales it to a 32x32 source. A type without a preview
-      // image leaves PreviewImage null.
+      // image leaves PreviewImage null. The bitmap and its GDI handle are released once copied.
       Bitmap bitmap = frameHostType.GetPreviewImage(new System.Drawing.Size(256, 256));
       if (bitmap != null)
-        this.PreviewImage = Imaging.CreateBitmapSourceFromHBitmap(bitmap.GetHbitmap(), IntPtr.Zero, Int32Rect.Empty,BitmapSizeOptions.FromWidthAndHeight(32,32));
+        using (bitmap)
+        {
+          IntPtr hBitmap = bitmap.GetHbitmap();
+          this.PreviewImage = Imaging.CreateBitmapSourceFromHBitmap(hBitmap, IntPtr.Zero, Int32Rect.Empty,BitmapSizeOptions.FromWidthAndHeight(32,32));
+          DeleteObject(hBitmap);
+        }
     }
   }
 }

@@ -18,9 +18,9 @@ namespace SelreVik.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc
     {
         private TreeConfigMainWindow _mainView;
         /// <summary>
-        /// Static, so the last value set through any builder is the one every later Provide uses.
+        /// Each builder keeps its own, so a node gets the settings of the builder that provides it.
         /// </summary>
-        private static AdvancedExportSettingsVisibility _visibilitySettings;
+        private AdvancedExportSettingsVisibility _visibilitySettings;
         private SheathingTrimmingConfiguration _config;
 
         private AddRemoveConfigurationTabBuilder _tabBuilder;
