@@ -54,8 +54,14 @@ namespace Ac.Revit.Framing4D.UI.ViewModels
         using (bitmap)
         {
           IntPtr hBitmap = bitmap.GetHbitmap();
-          this.PreviewImage = Imaging.CreateBitmapSourceFromHBitmap(hBitmap, IntPtr.Zero, Int32Rect.Empty,BitmapSizeOptions.FromWidthAndHeight(32,32));
-          DeleteObject(hBitmap);
+          try
+          {
+            this.PreviewImage = Imaging.CreateBitmapSourceFromHBitmap(hBitmap, IntPtr.Zero, Int32Rect.Empty,BitmapSizeOptions.FromWidthAndHeight(32,32));
+          }
+          finally
+          {
+            DeleteObject(hBitmap);
+          }
         }
     }
   }
