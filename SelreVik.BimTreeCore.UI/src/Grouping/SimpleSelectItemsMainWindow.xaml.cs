@@ -1,16 +1,18 @@
 using System.ComponentModel;
 using System.Windows;
-using SelreVik.Wpf.Preload;
+using System.Windows.Controls;
 using SelreVik.Wpf.Extensions.Base;
+using SelreVik.Wpf.Preload;
 
-namespace SelreVik.BimTreeCore.UI.ParametersSelection
+
+namespace SelreVik.BimTreeCore.UI.Grouping
 {
     /// <summary>
-    /// Interaction logic for SelectParametersMainView.xaml
+    /// Interaction logic for SimpleSelectItemsMainWindow.xaml
     /// </summary>
-    public partial class SelectParametersMainView : Window
+    public partial class SimpleSelectItemsMainWindow : Window
     {
-        public SelectParametersMainView()
+        public SimpleSelectItemsMainWindow()
         {
             // Called before InitializeComponent, so it has finished before the XAML is loaded.
             Preloader.Load();
@@ -19,13 +21,11 @@ namespace SelreVik.BimTreeCore.UI.ParametersSelection
             InitializeComponent();
         }
 
-
-        #region Event handlers
-
         private void MainView_Loaded(object sender, RoutedEventArgs e)
         {
-            ((ViewModelBase) DataContext).ViewLoaded();
-            // Loaded can fire more than once; unhooking keeps ViewLoaded a one-time call.
+            ((ViewModelBase)DataContext).ViewLoaded();
+            // Loaded can fire again if the window is re-added to the visual tree; unhooking keeps
+            // ViewLoaded a one-time call.
             Loaded -= MainView_Loaded;
         }
 
@@ -34,24 +34,22 @@ namespace SelreVik.BimTreeCore.UI.ParametersSelection
             var model = (ViewModelBase) DataContext;
             if (!model.CanClose())
             {
-                // Cancelling keeps the window open when the view model refuses to close.
                 e.Cancel = true;
                 return;
             }
-            // Unhooked before the model's CloseView so its Close event cannot close this window a
-            // second time.
+            // Unhooked first so that a Close raised by the model cannot re-enter CloseView while
+            // this window is already closing.
             model.Close -= CloseView;
             model.CloseView(true);
         }
 
-        #endregion
-
-        public void CloseView(bool b)
+        public void CloseView(bool dialogResult)
         {
             // Valid only when the window was opened with ShowDialog; WPF throws otherwise.
-            DialogResult = b;
+            DialogResult = dialogResult;
             ((ViewModelBase) DataContext).Close -= CloseView;
             Close();
         }
+
     }
 }

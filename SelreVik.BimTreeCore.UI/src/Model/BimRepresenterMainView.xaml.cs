@@ -45,9 +45,9 @@ namespace SelreVik.BimTreeCore.UI.Model
             model.CloseView(true);
         }
 
-        private void CloseView(bool b)
+        private void CloseView(bool dialogResult)
         {
-            DialogResult = b;
+            DialogResult = dialogResult;
             ((BimRepresenterModel) DataContext).Close -= CloseView;
             Close();
         }

@@ -1,18 +1,16 @@
 using System.ComponentModel;
 using System.Windows;
-using System.Windows.Controls;
-using SelreVik.Wpf.Extensions.Base;
 using SelreVik.Wpf.Preload;
+using SelreVik.Wpf.Extensions.Base;
 
-
-namespace SelreVik.BimTreeCore.UI.Grouping
+namespace SelreVik.BimTreeCore.UI.ParametersSelection
 {
     /// <summary>
-    /// Interaction logic for SimpleSelectItemsMainWindow.xaml
+    /// Interaction logic for SelectParametersMainView.xaml
     /// </summary>
-    public partial class SimpleSelectItemsMainWindow : Window
+    public partial class SelectParametersMainView : Window
     {
-        public SimpleSelectItemsMainWindow()
+        public SelectParametersMainView()
         {
             // Called before InitializeComponent, so it has finished before the XAML is loaded.
             Preloader.Load();
@@ -21,11 +19,13 @@ namespace SelreVik.BimTreeCore.UI.Grouping
             InitializeComponent();
         }
 
+
+        #region Event handlers
+
         private void MainView_Loaded(object sender, RoutedEventArgs e)
         {
-            ((ViewModelBase)DataContext).ViewLoaded();
-            // Loaded can fire again if the window is re-added to the visual tree; unhooking keeps
-            // ViewLoaded a one-time call.
+            ((ViewModelBase) DataContext).ViewLoaded();
+            // Loaded can fire more than once; unhooking keeps ViewLoaded a one-time call.
             Loaded -= MainView_Loaded;
         }
 
@@ -34,22 +34,24 @@ namespace SelreVik.BimTreeCore.UI.Grouping
             var model = (ViewModelBase) DataContext;
             if (!model.CanClose())
             {
+                // Cancelling keeps the window open when the view model refuses to close.
                 e.Cancel = true;
                 return;
             }
-            // Unhooked first so that a Close raised by the model cannot re-enter CloseView while
-            // this window is already closing.
+            // Unhooked before the model's CloseView so its Close event cannot close this window a
+            // second time.
             model.Close -= CloseView;
             model.CloseView(true);
         }
 
-        public void CloseView(bool b)
+        #endregion
+
+        public void CloseView(bool dialogResult)
         {
             // Valid only when the window was opened with ShowDialog; WPF throws otherwise.
-            DialogResult = b;
+            DialogResult = dialogResult;
             ((ViewModelBase) DataContext).Close -= CloseView;
             Close();
         }
-
     }
 }
