@@ -16,11 +16,11 @@ namespace SelreVik.CncWood.Service.Frame.LayeredFrame
         }
         public static ExportedHostTypeSetter Init(AssemblyInstance assemblyInstance, List<WallAndFrames> framedHosts)
         {
-            var c = new CncAssemblyFrame(framedHosts);
-            c.SetHostElement(assemblyInstance);
+            var assemblyFrame = new CncAssemblyFrame(framedHosts);
+            assemblyFrame.SetHostElement(assemblyInstance);
             // Walls lacking a direct frame host are skipped here but stay in _wallsAndFrames.
-            c.SetAssemblyHostElements(framedHosts.Where(x => x.FrameHost?.DirectFrameHost != null).Select(x => x.FrameHost.DirectFrameHost).ToList());
-            return c;
+            assemblyFrame.SetAssemblyHostElements(framedHosts.Where(x => x.FrameHost?.DirectFrameHost != null).Select(x => x.FrameHost.DirectFrameHost).ToList());
+            return assemblyFrame;
         }
         public override FrameVectors GetFrameVectors()
         {
@@ -28,11 +28,11 @@ namespace SelreVik.CncWood.Service.Frame.LayeredFrame
             if (_frameVectors == null)
             {
                 // A wall whose frame vectors can't be built is skipped, and the next one is tried.
-                foreach (var h in _wallsAndFrames)
+                foreach (var wallAndFrames in _wallsAndFrames)
                 {
                     try
                     {
-                        _frameVectors = new FrameVectors(h.FrameHost);
+                        _frameVectors = new FrameVectors(wallAndFrames.FrameHost);
                         if (_frameVectors != null) break;
                     }
                     catch { }
