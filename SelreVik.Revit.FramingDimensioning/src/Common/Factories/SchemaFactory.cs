@@ -24,12 +24,12 @@ public class SchemaFactory : IFactory<Schema, Guid>
 
     public Schema Create<T>(Guid id)
     {
-        var b = new SchemaBuilder(id);
-        b.SetReadAccessLevel(AccessLevel.Public);
-        b.SetWriteAccessLevel(AccessLevel.Public);
-        b.SetSchemaName(_name);
+        var schemaBuilder = new SchemaBuilder(id);
+        schemaBuilder.SetReadAccessLevel(AccessLevel.Public);
+        schemaBuilder.SetWriteAccessLevel(AccessLevel.Public);
+        schemaBuilder.SetSchemaName(_name);
         // Entries are keyed by Guid, and readers must use the field name "name" to get the map.
-        b.AddMapField("name", typeof(Guid), typeof(T));
-        return b.Finish();
+        schemaBuilder.AddMapField("name", typeof(Guid), typeof(T));
+        return schemaBuilder.Finish();
     }
 }
