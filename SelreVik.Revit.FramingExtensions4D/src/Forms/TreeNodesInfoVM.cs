@@ -241,19 +241,19 @@ namespace SelreVik.Revit.FramingExtensions4D.Forms
             res.Ridge.DisplayName = FramingLocalizationUtils.GetString("globalCaptionRidgeStudFloor");
             // Prefix for the preview keys below; GetPreviewImage builds its wood non-wall keys
             // with the same "Floor" prefix.
-            string floorMaterial = "Floor";
-            res.WallFraming.PreviewResourceImage = floorMaterial + res.WallFraming.PreviewResourceImage;
-            res.WindowFraming.PreviewResourceImage = floorMaterial + res.WindowFraming.PreviewResourceImage;
-            res.DoorFraming.PreviewResourceImage = floorMaterial + res.DoorFraming.PreviewResourceImage;
-            res.OpeningFraming.PreviewResourceImage = floorMaterial + res.OpeningFraming.PreviewResourceImage;
-            res.LConnection.PreviewResourceImage = floorMaterial + res.LConnection.PreviewResourceImage;
-            res.TConnection.PreviewResourceImage = floorMaterial + res.TConnection.PreviewResourceImage;
-            res.FConnection.PreviewResourceImage = floorMaterial + res.FConnection.PreviewResourceImage;
-            res.VConnection.PreviewResourceImage = floorMaterial + res.VConnection.PreviewResourceImage;
-            res.Ridge.PreviewResourceImage = floorMaterial + res.Ridge.PreviewResourceImage;
-            res.Nogging.PreviewResourceImage = floorMaterial + res.Nogging.PreviewResourceImage;
-            res.Nogging2.PreviewResourceImage = floorMaterial + res.Nogging2.PreviewResourceImage;
-            res.VerticalNogging.PreviewResourceImage = floorMaterial + res.VerticalNogging.PreviewResourceImage;
+            string hostPrefix = "Floor";
+            res.WallFraming.PreviewResourceImage = hostPrefix + res.WallFraming.PreviewResourceImage;
+            res.WindowFraming.PreviewResourceImage = hostPrefix + res.WindowFraming.PreviewResourceImage;
+            res.DoorFraming.PreviewResourceImage = hostPrefix + res.DoorFraming.PreviewResourceImage;
+            res.OpeningFraming.PreviewResourceImage = hostPrefix + res.OpeningFraming.PreviewResourceImage;
+            res.LConnection.PreviewResourceImage = hostPrefix + res.LConnection.PreviewResourceImage;
+            res.TConnection.PreviewResourceImage = hostPrefix + res.TConnection.PreviewResourceImage;
+            res.FConnection.PreviewResourceImage = hostPrefix + res.FConnection.PreviewResourceImage;
+            res.VConnection.PreviewResourceImage = hostPrefix + res.VConnection.PreviewResourceImage;
+            res.Ridge.PreviewResourceImage = hostPrefix + res.Ridge.PreviewResourceImage;
+            res.Nogging.PreviewResourceImage = hostPrefix + res.Nogging.PreviewResourceImage;
+            res.Nogging2.PreviewResourceImage = hostPrefix + res.Nogging2.PreviewResourceImage;
+            res.VerticalNogging.PreviewResourceImage = hostPrefix + res.VerticalNogging.PreviewResourceImage;
             res.Brace.PreviewResourceImage = res.Brace.PreviewResourceImage;
             return res;
         }
@@ -302,22 +302,22 @@ namespace SelreVik.Revit.FramingExtensions4D.Forms
             res.TConnection.IsVisible = false;
             res.VConnection.IsVisible = false;
             res.Ridge.DisplayName = FramingLocalizationUtils.GetString("globalCaptionRidgeStudFloor");
-            // The variable holds "Roof" here. GetPreviewImage gives every non-wall wood frame the
+            // The prefix is "Roof" here. GetPreviewImage gives every non-wall wood frame the
             // "Floor" prefix, so stud-specific previews of roof frames use the floor keys while
             // the node defaults set here use "Roof".
-            string floorMaterial = "Roof";
-            res.WallFraming.PreviewResourceImage = floorMaterial + res.WallFraming.PreviewResourceImage;
-            res.WindowFraming.PreviewResourceImage = floorMaterial + res.WindowFraming.PreviewResourceImage;
-            res.DoorFraming.PreviewResourceImage = floorMaterial + res.DoorFraming.PreviewResourceImage;
-            res.OpeningFraming.PreviewResourceImage = floorMaterial + res.OpeningFraming.PreviewResourceImage;
-            res.LConnection.PreviewResourceImage = floorMaterial + res.LConnection.PreviewResourceImage;
-            res.TConnection.PreviewResourceImage = floorMaterial + res.TConnection.PreviewResourceImage;
-            res.FConnection.PreviewResourceImage = floorMaterial + res.FConnection.PreviewResourceImage;
-            res.VConnection.PreviewResourceImage = floorMaterial + res.VConnection.PreviewResourceImage;
-            res.Ridge.PreviewResourceImage = floorMaterial + res.Ridge.PreviewResourceImage;
-            res.Nogging.PreviewResourceImage = floorMaterial + res.Nogging.PreviewResourceImage;
-            res.Nogging2.PreviewResourceImage = floorMaterial + res.Nogging2.PreviewResourceImage;
-            res.VerticalNogging.PreviewResourceImage = floorMaterial + res.VerticalNogging.PreviewResourceImage;
+            string hostPrefix = "Roof";
+            res.WallFraming.PreviewResourceImage = hostPrefix + res.WallFraming.PreviewResourceImage;
+            res.WindowFraming.PreviewResourceImage = hostPrefix + res.WindowFraming.PreviewResourceImage;
+            res.DoorFraming.PreviewResourceImage = hostPrefix + res.DoorFraming.PreviewResourceImage;
+            res.OpeningFraming.PreviewResourceImage = hostPrefix + res.OpeningFraming.PreviewResourceImage;
+            res.LConnection.PreviewResourceImage = hostPrefix + res.LConnection.PreviewResourceImage;
+            res.TConnection.PreviewResourceImage = hostPrefix + res.TConnection.PreviewResourceImage;
+            res.FConnection.PreviewResourceImage = hostPrefix + res.FConnection.PreviewResourceImage;
+            res.VConnection.PreviewResourceImage = hostPrefix + res.VConnection.PreviewResourceImage;
+            res.Ridge.PreviewResourceImage = hostPrefix + res.Ridge.PreviewResourceImage;
+            res.Nogging.PreviewResourceImage = hostPrefix + res.Nogging.PreviewResourceImage;
+            res.Nogging2.PreviewResourceImage = hostPrefix + res.Nogging2.PreviewResourceImage;
+            res.VerticalNogging.PreviewResourceImage = hostPrefix + res.VerticalNogging.PreviewResourceImage;
             res.Brace.PreviewResourceImage = res.Brace.PreviewResourceImage;
             return res;
         }
@@ -466,9 +466,7 @@ namespace SelreVik.Revit.FramingExtensions4D.Forms
             res.Ct = Config.ConfigurationType.Siding;
 
             res.CommonSettings.PreviewResourceImage = "SidingWallFrame";
-            string loadkey = "enumFrameLayerTypeSiding";
-            string loaddef = "Horizontal Siding";
-            res.Nogging.DisplayName = FramingLocalizationUtils.GetString(loadkey, loaddef);
+            res.Nogging.DisplayName = FramingLocalizationUtils.GetString("enumFrameLayerTypeSiding", "Horizontal Siding");
             res.VerticalNogging.DisplayName = FramingLocalizationUtils.GetString("globalCaptionVerticalSiding");
             if (ft == FrameHostType.WallFrame)
             {
@@ -494,35 +492,35 @@ namespace SelreVik.Revit.FramingExtensions4D.Forms
             {
                 // Folder prefix: RoofFrame gives "...\Tree\Roof_Flooring\Common_Settings.png", and
                 // any other non-wall host uses "Floor".
-                var floorMaterial = "Floor";
+                var hostPrefix = "Floor";
                 if (ft == FrameHostType.RoofFrame)
                 {
-                    floorMaterial = "Roof";
+                    hostPrefix = "Roof";
                 }
-                res.CommonSettings.ResourceImage = "pack://application:,,,/SelreVik.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + floorMaterial + "_Flooring\\Common_Settings.png";
+                res.CommonSettings.ResourceImage = "pack://application:,,,/SelreVik.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\Common_Settings.png";
                 res.CommonSettings.PreviewResourceImage = "FlooringWallFrame";
-                res.WallFraming.ResourceImage = "pack://application:,,,/SelreVik.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + floorMaterial + "_Flooring\\Wall_Framing.png";
-                res.WindowFraming.ResourceImage = "pack://application:,,,/SelreVik.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + floorMaterial + "_Flooring\\Window_Framing.png";
+                res.WallFraming.ResourceImage = "pack://application:,,,/SelreVik.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\Wall_Framing.png";
+                res.WindowFraming.ResourceImage = "pack://application:,,,/SelreVik.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\Window_Framing.png";
                 res.WindowFraming.PreviewResourceImage = "LogOpeningFrame";
-                res.DoorFraming.ResourceImage = "pack://application:,,,/SelreVik.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + floorMaterial + "_Flooring\\Door_Framing.png";
+                res.DoorFraming.ResourceImage = "pack://application:,,,/SelreVik.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\Door_Framing.png";
                 res.DoorFraming.PreviewResourceImage = "LogOpeningFrame";
-                res.OpeningFraming.ResourceImage = "pack://application:,,,/SelreVik.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + floorMaterial + "_Flooring\\Opening_Framing.png";
+                res.OpeningFraming.ResourceImage = "pack://application:,,,/SelreVik.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\Opening_Framing.png";
                 res.OpeningFraming.PreviewResourceImage = "LogOpeningFrame";
-                res.LConnection.ResourceImage = "pack://application:,,,/SelreVik.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + floorMaterial + "_Flooring\\L_Connections.png";
-                res.TConnection.ResourceImage = "pack://application:,,,/SelreVik.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + floorMaterial + "_Flooring\\T_Connections.png";
-                res.FConnection.ResourceImage = "pack://application:,,,/SelreVik.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + floorMaterial + "_Flooring\\Free_End_Connection.png";
-                res.VConnection.ResourceImage = "pack://application:,,,/SelreVik.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + floorMaterial + "_Flooring\\V_Connections.png";
-                res.Ridge.ResourceImage = "pack://application:,,,/SelreVik.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + floorMaterial + "_Flooring\\Ridge.png";
+                res.LConnection.ResourceImage = "pack://application:,,,/SelreVik.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\L_Connections.png";
+                res.TConnection.ResourceImage = "pack://application:,,,/SelreVik.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\T_Connections.png";
+                res.FConnection.ResourceImage = "pack://application:,,,/SelreVik.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\Free_End_Connection.png";
+                res.VConnection.ResourceImage = "pack://application:,,,/SelreVik.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\V_Connections.png";
+                res.Ridge.ResourceImage = "pack://application:,,,/SelreVik.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\Ridge.png";
                 res.Nogging.PreviewResourceImage = "LogOpeningFrame";
                 // Nogging and Nogging2 reuse the common-settings icon of the flooring folder.
-                res.Nogging.ResourceImage = "pack://application:,,,/SelreVik.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + floorMaterial + "_Flooring\\Common_Settings.png";
+                res.Nogging.ResourceImage = "pack://application:,,,/SelreVik.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\Common_Settings.png";
                 res.Nogging2.PreviewResourceImage = "LogOpeningFrame";
-                res.Nogging2.ResourceImage = "pack://application:,,,/SelreVik.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + floorMaterial + "_Flooring\\Common_Settings.png";
+                res.Nogging2.ResourceImage = "pack://application:,,,/SelreVik.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\Common_Settings.png";
                 res.VerticalNogging.PreviewResourceImage = "LogOpeningFrame";
-                res.VerticalNogging.ResourceImage = "pack://application:,,,/SelreVik.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + floorMaterial + "_Flooring\\FLFlooring.png";
+                res.VerticalNogging.ResourceImage = "pack://application:,,,/SelreVik.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\FLFlooring.png";
 
                 res.Nogging2.DisplayName = "Flooring";
-                res.Brace.ResourceImage = "pack://application:,,,/SelreVik.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + floorMaterial + "_Flooring\\Bracing.png";
+                res.Brace.ResourceImage = "pack://application:,,,/SelreVik.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\Bracing.png";
                 res.CommonSettings.PreviewResourceImage = "FlooringWallFrame";
                 res.WallFraming.IsVisible = true;
                 res.WindowFraming.IsVisible = true;
@@ -541,9 +539,9 @@ namespace SelreVik.Revit.FramingExtensions4D.Forms
                 res.Nogging.DisplayName = FramingLocalizationUtils.GetString("glocalCaptionTransverseFlooring");
                 // These three icons come from the wood frame folders ("FloorFrame" or "RoofFrame")
                 // rather than the flooring folder, e.g. "...\Tree\FloorFrame\AddVer.png".
-                res.VerAdditionalElements.ResourceImage = "pack://application:,,,/SelreVik.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + floorMaterial + "Frame\\AddVer.png";
-                res.HorAdditionalElements.ResourceImage = "pack://application:,,,/SelreVik.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + floorMaterial + "Frame\\AddHor.png";
-                res.CutOpenings.ResourceImage = "pack://application:,,,/SelreVik.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + floorMaterial + "Frame\\CutOpenings.png";
+                res.VerAdditionalElements.ResourceImage = "pack://application:,,,/SelreVik.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "Frame\\AddVer.png";
+                res.HorAdditionalElements.ResourceImage = "pack://application:,,,/SelreVik.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "Frame\\AddHor.png";
+                res.CutOpenings.ResourceImage = "pack://application:,,,/SelreVik.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "Frame\\CutOpenings.png";
             }
             // Runs for both branches. CutOpenings becomes visible again after GetLogInfo hid it,
             // and Ridge is recomputed with the same rule as inside the branch.
@@ -583,7 +581,7 @@ namespace SelreVik.Revit.FramingExtensions4D.Forms
         /// </summary>
         public static bool IsConcreteVisible()
         {
-            return ((!GLOBAL_STATE.IsConcreteTool())||(GLOBAL_SETTINGS.OPEN_ALL_TREE)) ? true : false;
+            return !GLOBAL_STATE.IsConcreteTool() || GLOBAL_SETTINGS.OPEN_ALL_TREE;
         }
 
         /// <summary>
@@ -625,28 +623,28 @@ namespace SelreVik.Revit.FramingExtensions4D.Forms
             }
             else
             {
-                var floorMaterial = "Floor";
+                var hostPrefix = "Floor";
                 if (ft == FrameHostType.RoofFrame)
                 {
-                    floorMaterial = "Roof";
+                    hostPrefix = "Roof";
                 }
                 // Icons come from the Floor_Batten or Roof_Batten folder, except VerticalNogging
                 // below, which uses the wood frame folder, e.g.
                 // "...\Tree\RoofFrame\ContinuousNoging.png".
-                res.CommonSettings.ResourceImage = "pack://application:,,,/SelreVik.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + floorMaterial + "_Batten\\Common_Settings.png";
-                res.WallFraming.ResourceImage = "pack://application:,,,/SelreVik.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + floorMaterial + "_Batten\\Wall_Framing.png";
-                res.WindowFraming.ResourceImage = "pack://application:,,,/SelreVik.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + floorMaterial + "_Batten\\Window_Framing.png";
-                res.DoorFraming.ResourceImage = "pack://application:,,,/SelreVik.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + floorMaterial + "_Batten\\Door_Framing.png";
-                res.OpeningFraming.ResourceImage = "pack://application:,,,/SelreVik.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + floorMaterial + "_Batten\\Opening_Framing.png";
-                res.LConnection.ResourceImage = "pack://application:,,,/SelreVik.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + floorMaterial + "_Batten\\L_Connections.png";
-                res.TConnection.ResourceImage = "pack://application:,,,/SelreVik.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + floorMaterial + "_Batten\\T_Connections.png";
-                res.FConnection.ResourceImage = "pack://application:,,,/SelreVik.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + floorMaterial + "_Batten\\Free_End_Connection.png";
-                res.VConnection.ResourceImage = "pack://application:,,,/SelreVik.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + floorMaterial + "_Batten\\V_Connections.png";
-                res.Ridge.ResourceImage = "pack://application:,,,/SelreVik.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + floorMaterial + "_Batten\\Ridge.png";
-                res.Nogging.ResourceImage = "pack://application:,,,/SelreVik.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + floorMaterial + "_Batten\\Noging.png";
-                res.Nogging2.ResourceImage = "pack://application:,,,/SelreVik.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + floorMaterial + "_Batten\\Noging.png";
-                res.VerticalNogging.ResourceImage = "pack://application:,,,/SelreVik.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + floorMaterial + "Frame\\ContinuousNoging.png";
-                res.Brace.ResourceImage = "pack://application:,,,/SelreVik.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + floorMaterial + "_Batten\\Bracing.png";
+                res.CommonSettings.ResourceImage = "pack://application:,,,/SelreVik.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Batten\\Common_Settings.png";
+                res.WallFraming.ResourceImage = "pack://application:,,,/SelreVik.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Batten\\Wall_Framing.png";
+                res.WindowFraming.ResourceImage = "pack://application:,,,/SelreVik.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Batten\\Window_Framing.png";
+                res.DoorFraming.ResourceImage = "pack://application:,,,/SelreVik.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Batten\\Door_Framing.png";
+                res.OpeningFraming.ResourceImage = "pack://application:,,,/SelreVik.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Batten\\Opening_Framing.png";
+                res.LConnection.ResourceImage = "pack://application:,,,/SelreVik.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Batten\\L_Connections.png";
+                res.TConnection.ResourceImage = "pack://application:,,,/SelreVik.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Batten\\T_Connections.png";
+                res.FConnection.ResourceImage = "pack://application:,,,/SelreVik.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Batten\\Free_End_Connection.png";
+                res.VConnection.ResourceImage = "pack://application:,,,/SelreVik.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Batten\\V_Connections.png";
+                res.Ridge.ResourceImage = "pack://application:,,,/SelreVik.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Batten\\Ridge.png";
+                res.Nogging.ResourceImage = "pack://application:,,,/SelreVik.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Batten\\Noging.png";
+                res.Nogging2.ResourceImage = "pack://application:,,,/SelreVik.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Batten\\Noging.png";
+                res.VerticalNogging.ResourceImage = "pack://application:,,,/SelreVik.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "Frame\\ContinuousNoging.png";
+                res.Brace.ResourceImage = "pack://application:,,,/SelreVik.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Batten\\Bracing.png";
                 res.CommonSettings.PreviewResourceImage = "BattenWallFrame";
                 res.Nogging.DisplayName = "Batten";
                 res.LConnection.PreviewResourceImage = "BattenFreeEnd";
@@ -860,26 +858,25 @@ namespace SelreVik.Revit.FramingExtensions4D.Forms
         /// </summary>
         public string GetPreviewImage(string tag, StudType studType)
         {
-            var RES = "";
-            var ct1 = Ct;
-            switch (ct1)
+            var prefix = "";
+            switch (Ct)
             {
                 case Config.ConfigurationType.VerticalSiding:
-                    RES = "VerticalSiding";
+                    prefix = "VerticalSiding";
                     break;
                 case Config.ConfigurationType.WoodLog:
                 case Config.ConfigurationType.Siding:
-                    RES = "Log";
+                    prefix = "Log";
                     break;
                 case Config.ConfigurationType.Batting:
-                    RES = "Batten";
+                    prefix = "Batten";
                     break;
                 // Wood uses "Floor" for every non-wall host, roof frames included. Wood wall
                 // frames, and any configuration type not listed, keep the empty prefix.
                 case Config.ConfigurationType.Wood:
                     if (Ft != FrameHostType.WallFrame)
                     {
-                        RES = "Floor";
+                        prefix = "Floor";
                     }
                     break;
             }
@@ -894,21 +891,21 @@ namespace SelreVik.Revit.FramingExtensions4D.Forms
                         {
                             case StudType.HeaderStud:
                             case StudType.TopSupportHeaderStud:
-                                return RES + "WindowFraming_Header";
+                                return prefix + "WindowFraming_Header";
                             case StudType.KingStud:
-                                return RES + "WindowFraming_King_Studs";
+                                return prefix + "WindowFraming_King_Studs";
                             case StudType.SillStud:
-                                return RES + "WindowFraming_Sill";
+                                return prefix + "WindowFraming_Sill";
                             case StudType.TrimmerStud:
-                                return RES + "WindowFraming_Trimmer_Studs";
+                                return prefix + "WindowFraming_Trimmer_Studs";
                             case StudType.TopTrimmerStud:
-                                return RES + "WindowFraming_Top_Trimmer_Studs";
+                                return prefix + "WindowFraming_Top_Trimmer_Studs";
                             case StudType.BottomCripleStud:
-                                return RES + "WindowFraming_Bottom_Cripple_Studs";
+                                return prefix + "WindowFraming_Bottom_Cripple_Studs";
                             case StudType.TopCrippleStud:
-                                return RES + "WindowFraming_Top_Cripple_Studs";
+                                return prefix + "WindowFraming_Top_Cripple_Studs";
                             case StudType.BottomTrimmerStud:
-                                return RES + "WindowFraming_Bottom_Trimmer_Studs";
+                                return prefix + "WindowFraming_Bottom_Trimmer_Studs";
                             // Stud types without a window image fall back to the node's stored
                             // key, which gets no prefix here.
                             default:
@@ -919,18 +916,18 @@ namespace SelreVik.Revit.FramingExtensions4D.Forms
                         {
                             case StudType.HeaderStud:
                             case StudType.TopSupportHeaderStud:
-                                return RES + "DoorFraming_Header";
+                                return prefix + "DoorFraming_Header";
                             case StudType.KingStud:
-                                return RES + "DoorFraming_King_Studs";
+                                return prefix + "DoorFraming_King_Studs";
                             // Doors reuse the window sill image.
                             case StudType.SillStud:
-                                return RES + "WindowFraming_Sill";
+                                return prefix + "WindowFraming_Sill";
                             case StudType.TrimmerStud:
-                                return RES + "DoorFraming_Trimmer_Studs";
+                                return prefix + "DoorFraming_Trimmer_Studs";
                             case StudType.TopTrimmerStud:
-                                return RES + "DoorFraming_Top_Trimmer_Studs";
+                                return prefix + "DoorFraming_Top_Trimmer_Studs";
                             case StudType.TopCrippleStud:
-                                return RES + "DoorFraming_Top_Cripple_Studs";
+                                return prefix + "DoorFraming_Top_Cripple_Studs";
                             // Bottom cripple and bottom trimmer studs have no door-specific key
                             // and land here.
                             default:
@@ -940,7 +937,7 @@ namespace SelreVik.Revit.FramingExtensions4D.Forms
                         switch (studType)
                         {
                             case StudType.TopStud:
-                                return RES + "WallFraming_Top_Plate";
+                                return prefix + "WallFraming_Top_Plate";
                             case StudType.BottomStud:
                                 // Bottom-plate variants are chosen by tag. These names must match
                                 // exactly, including the double underscore in
@@ -948,25 +945,25 @@ namespace SelreVik.Revit.FramingExtensions4D.Forms
                                 switch (tag)
                                 {
                                     case "Bottom_Plate_Cut":
-                                        return RES + "WallFraming_Bottom_Plate_Cut";
+                                        return prefix + "WallFraming_Bottom_Plate_Cut";
                                     case "Bottom_Plate__Not_Cut":
-                                        return RES + "WallFraming_Bottom_Plate__Not_Cut";
+                                        return prefix + "WallFraming_Bottom_Plate__Not_Cut";
                                     default:
-                                        return RES + "WallFraming_Bottom_Plate";
+                                        return prefix + "WallFraming_Bottom_Plate";
                                 }
                             case StudType.NoggingStud:
                                 // The tag itself names the image; for example, Ct = WoodLog with
                                 // tag "Nogging" gives "LogNogging". A null tag goes to the default
                                 // branch of the outer switch and yields just the prefix.
-                                return RES + tag;
+                                return prefix + tag;
                             case StudType.VerticalStud:
-                                return RES + "WallFraming_Vertical_Stud";
+                                return prefix + "WallFraming_Vertical_Stud";
                             case StudType.WallEndFEnd:
                             default:
                                 // WallEndFEnd and every other stud type share the opening-frame
                                 // key. For WoodLog this is "LogOpeningFrame", the same key
                                 // GetLogInfo sets on several nodes.
-                                return RES + "OpeningFrame";
+                                return prefix + "OpeningFrame";
                         }
                 }
             }
@@ -1009,7 +1006,7 @@ namespace SelreVik.Revit.FramingExtensions4D.Forms
                                             if (param.TAG != "CustomHeaderSill" && param.TAG != "JoinedOpeningBottomTrimmer" &&
                                                 param.TAG != "JoinedTrimmerCustomType")
                                             {
-                                                var tbname = GetTabName(Ct, param.TAG, param.GroupName, param.StudsType, mt);
+                                                var tabName = GetTabName(Ct, param.TAG, param.GroupName, param.StudsType, mt);
                                                 switch (param)
                                                 {
                                                     // Nogging entries get a suffix from
@@ -1017,13 +1014,13 @@ namespace SelreVik.Revit.FramingExtensions4D.Forms
                                                     // and block entries one from GetIndexString.
                                                     case NoggingInfoVM n:
                                                         param.DisplayName =
-                                                            tbname + NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(n.Index);
+                                                            tabName + NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(n.Index);
                                                         break;
                                                     case NoggingBlockVm m:
-                                                        param.DisplayName = tbname + m.GetIndexString();
+                                                        param.DisplayName = tabName + m.GetIndexString();
                                                         break;
                                                     default:
-                                                        param.DisplayName = tbname;
+                                                        param.DisplayName = tabName;
                                                         break;
                                                 }
                                             }
@@ -1056,7 +1053,7 @@ namespace SelreVik.Revit.FramingExtensions4D.Forms
                                                                             if (additionalDetails.TAG != "CustomHeaderSill" &&
                                                                                 additionalDetails.TAG != "CustomDisplayName")
                                                                             {
-                                                                                var tbnameAdd = GetTabName(Ct,
+                                                                                var nestedTabName = GetTabName(Ct,
                                                                                     additionalDetails.TAG,
                                                                                     additionalDetails.GroupName,
                                                                                     additionalDetails.StudsType, mt);
@@ -1064,18 +1061,18 @@ namespace SelreVik.Revit.FramingExtensions4D.Forms
                                                                                 {
                                                                                     case NoggingInfoVM n:
                                                                                         additionalDetails.DisplayName =
-                                                                                            tbnameAdd +
+                                                                                            nestedTabName +
                                                                                             NoggingInfoVM
                                                                                                 .GetRomanNumberFromIndexSkipFirst(
                                                                                                     n.Index);
                                                                                         break;
                                                                                     case NoggingBlockVm m:
                                                                                         additionalDetails.DisplayName =
-                                                                                            tbnameAdd + m.GetIndexString();
+                                                                                            nestedTabName + m.GetIndexString();
                                                                                         break;
                                                                                     default:
                                                                                         additionalDetails.DisplayName =
-                                                                                            tbnameAdd;
+                                                                                            nestedTabName;
                                                                                         break;
                                                                                 }
                                                                             }
