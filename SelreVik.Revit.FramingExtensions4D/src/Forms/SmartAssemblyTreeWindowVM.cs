@@ -62,14 +62,14 @@ namespace SelreVik.Revit.FramingExtensions4D.Forms {
             // refresh.
             _sas.DimesnionPrioritys.Priority.ForEach(x => x.PropertyChanged += SettingsChangeed);
             _sas.DimesnionPrioritys.NotePositioningSettings.PropertyChanged += SettingsChangeed;
-            TestInit();
+            InitTreeNodes();
         }
 
         /// <summary>
         /// Builds the nodes in the order added: Main Element Geometry with six tabs, Smart
         /// Dimensions, Dimensioning Priority &amp; Notes, then Note Positioning.
         /// </summary>
-        private void TestInit() {
+        private void InitTreeNodes() {
             var commDimProvider = new CommonDimensioningInViewTabProvider();
             var dimrulesProvider = new DimensioningRulesTabProvider();
             var nsCutsProvider = new NonStandartCutsTabProvider();
@@ -92,10 +92,10 @@ namespace SelreVik.Revit.FramingExtensions4D.Forms {
             SmartNodeVM.ImageResourceName = "pack://application:,,,/SelreVik.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tree\\SmartDimensions.png";
             TreeNodes.Add(MainNodeVM);
             TreeNodes.Add(SmartNodeVM);
-            DimensionPriorityTabProvider pPorivdear = new DimensionPriorityTabProvider();
+            DimensionPriorityTabProvider dimPriorityProvider = new DimensionPriorityTabProvider();
             TreeViewNodeProvider DimPriorityNodeVM = new TreeViewNodeProvider(
                 displayName: "Dimensioning Priority & Notes",
-                tabProvider: new ObservableCollectionEx<ITreeViewTabProvider>() { pPorivdear }
+                tabProvider: new ObservableCollectionEx<ITreeViewTabProvider>() { dimPriorityProvider }
                 , tag: "DimPriority");
             DimPriorityNodeVM.ImageResourceName = "pack://application:,,,/SelreVik.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tree\\DimensioningPriority.png";
 
@@ -127,9 +127,9 @@ namespace SelreVik.Revit.FramingExtensions4D.Forms {
                         // refresh for every remaining tab. The method must take exactly one
                         // SmartAssembliesSettingsVM, or Invoke throws and that tab's picture
                         // silently stays as it was.
-                        var m = tab.GetType().GetMethod("RefreshTabImages");
+                        var refreshMethod = tab.GetType().GetMethod("RefreshTabImages");
                         try { 
-                        m?.Invoke(tab, new object[] {SAS});
+                        refreshMethod?.Invoke(tab, new object[] {SAS});
                         }
                         catch {
                         }
