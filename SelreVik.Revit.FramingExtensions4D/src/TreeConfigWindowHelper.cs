@@ -62,12 +62,12 @@ public static class TreeConfigWindowHelper
         }
 
         {
-             var customRoofForSheetRTResources = new ResourceDictionary
+             var hipValleyResources = new ResourceDictionary
             {
                 Source = new Uri("pack://application:,,,/SelreVik.Revit.FramingExtensions4D;component\\Classes\\Roof\\HipValley\\HipValleyConfigVmTabTemplates.xaml", UriKind.RelativeOrAbsolute)
             };
             
-            window.Resources.MergedDictionaries.Add(customRoofForSheetRTResources);
+            window.Resources.MergedDictionaries.Add(hipValleyResources);
         }
         
 
@@ -90,13 +90,13 @@ public static class TreeConfigWindowHelper
         }
         
         {
-            var nmmSetupResources = new ResourceDictionary
+            var numberingSetupResources = new ResourceDictionary
             {
                 Source = new Uri("pack://application:,,,/SelreVik.Revit.FramingExtensions4D;component\\Classes\\Mark\\NumberingSetup\\View\\NumberingSetupTabTemplates.xaml",
                     UriKind.RelativeOrAbsolute)
             };
             
-            window.Resources.MergedDictionaries.Add(nmmSetupResources);
+            window.Resources.MergedDictionaries.Add(numberingSetupResources);
         }
     }
     
@@ -106,14 +106,14 @@ public static class TreeConfigWindowHelper
     /// </summary>
     public static void SetTrussNumberingTemplateDictionaries(TreeConfigMainWindow window)
     {
-        var nmmSetupResources = new ResourceDictionary
+        var trussMemberMarkResources = new ResourceDictionary
         {
             Source = new Uri("pack://application:,,,/SelreVik.Revit.FramingExtensions4D;component\\TrussRT\\TrussMemberMark\\View\\TrussMemberMarkTabTemplates.xaml",
                 UriKind.RelativeOrAbsolute)
         };
 
 
-        window.Resources.MergedDictionaries.Add(nmmSetupResources);
+        window.Resources.MergedDictionaries.Add(trussMemberMarkResources);
 
     }
 }

@@ -55,7 +55,7 @@ public class VisibilityVM : INotifyPropertyChanged
     
     private bool _front = true;
     private bool _side = true;
-    private bool _isMainGeomentryFrontEnabled = true;
+    private bool _isMainGeomentryFrontReadOnly = true;
     public event PropertyChangedEventHandler PropertyChanged;
 
     protected void OnPropertyChanged(string name)
@@ -64,16 +64,15 @@ public class VisibilityVM : INotifyPropertyChanged
     }
 
     /// <summary>
-    /// Despite its name, this backs onto the enabled flag, and true means the Front box is locked.
-    /// The flag starts true and is not written to XML.
+    /// True means the Front box is locked. The flag starts true and is not written to XML.
     /// </summary>
     [XmlIgnore]
     public bool IsMainGeomentryFrontReadOnly
     {
-        get => _isMainGeomentryFrontEnabled;
+        get => _isMainGeomentryFrontReadOnly;
         set
         {
-            _isMainGeomentryFrontEnabled = value;
+            _isMainGeomentryFrontReadOnly = value;
             OnPropertyChanged(nameof(IsMainGeomentryFrontReadOnly));
         }
     }

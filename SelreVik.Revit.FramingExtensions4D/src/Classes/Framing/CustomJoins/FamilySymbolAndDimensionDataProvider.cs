@@ -17,10 +17,10 @@ namespace SelreVik.Revit.FramingExtensions4D.Classes.Framing.CustomJoins
             {
                 // The flag is forced on only for this one GetSymbol call and then put back, so the
                 // shared type definition keeps its own setting for later items.
-                var temp = groupItem.TypeDefinition.IsDepthDefinedByExternalSources;
+                var depthDefinedByExternalSources = groupItem.TypeDefinition.IsDepthDefinedByExternalSources;
                 groupItem.TypeDefinition.IsDepthDefinedByExternalSources = true;
                 var resultSymbol = new FamilySymbolAndDimensionData(groupItem.TypeDefinition.GetSymbol(doc, connectingLayerWidth));
-                groupItem.TypeDefinition.IsDepthDefinedByExternalSources = temp;
+                groupItem.TypeDefinition.IsDepthDefinedByExternalSources = depthDefinedByExternalSources;
 
                 return resultSymbol;
             }

@@ -115,26 +115,26 @@ namespace SelreVik.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc
                 }
                 // The clicked tab's Data is cloned, so edits to the new item do not reach the
                 // source item. A null clone ends the call before the config is touched.
-                var rData = ObjectCopier.CloneXML(tabsProvider.Data as SheetingTrimmingConfig);
-                if (rData == null)
+                var newConfigItem = ObjectCopier.CloneXML(tabsProvider.Data as SheetingTrimmingConfig);
+                if (newConfigItem == null)
                 {
                     return;
                 }
 
                 // A fresh Uid keeps the copy from sharing its identity with the source item.
-                rData.Uid = Guid.NewGuid().ToString();
+                newConfigItem.Uid = Guid.NewGuid().ToString();
                 // The copy's ValidForLayers is inverted relative to the source item before it is
                 // stored.
-                rData.ValidForLayers.InverseUtilizedLayers();
-                _config.ConfigItems.Add(rData);
+                newConfigItem.ValidForLayers.InverseUtilizedLayers();
+                _config.ConfigItems.Add(newConfigItem);
 
-                var newTabP = CreateTab(rData);
+                var newTab = CreateTab(newConfigItem);
 
-                nodeData.TabsProvider.Add(newTabP);
+                nodeData.TabsProvider.Add(newTab);
                 // ItemsSource is reassigned to the node's tab list before the new tab is selected,
                 // so the selection refers to an item in that list.
                 _mainView.tc.ItemsSource = nodeData.TabsProvider;
-                _mainView.tc.SelectedItem = newTabP;
+                _mainView.tc.SelectedItem = newTab;
             }
             catch { }
         }
