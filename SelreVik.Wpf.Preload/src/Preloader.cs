@@ -11,22 +11,22 @@ namespace SelreVik.Wpf.Preload
         /// </summary>
         public static void Load()
         {
-            var _1 = new Extensions.WpfStylesPreload();
+            _ = new Extensions.WpfStylesPreload();
 
-            var _3 = new Styles.WpfStylesPreload();
+            _ = new Styles.WpfStylesPreload();
 
-            var _2 = new Controls.Preload();
+            _ = new Controls.Preload();
 
-            var _4 = new Common.Preload();
+            _ = new Common.Preload();
 
-            var _6 = new Ac.WpfControls.IntegerUpDown();
+            _ = new Ac.WpfControls.IntegerUpDown();
 
-            var _7 = new TreeListViewControl.TreeListViewCustom.TextChangedBehavior();
+            _ = new TreeListViewControl.TreeListViewCustom.TextChangedBehavior();
 
-            var _8 = new HelpWindow.ToolTipModlessWindow.HelpItem();
+            _ = new HelpWindow.ToolTipModlessWindow.HelpItem();
 
             // Loads the Microsoft.Xaml.Behaviors assembly.
-            var _9 = new Microsoft.Xaml.Behaviors.Media.PlaySoundAction();
+            _ = new Microsoft.Xaml.Behaviors.Media.PlaySoundAction();
         }
     }
 }
