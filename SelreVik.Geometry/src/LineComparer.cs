@@ -22,7 +22,7 @@ namespace SelreVik.Geometry
             {
             }
             // Reached only if reading an end point throws; falls back to the object's own hash.
-            return ((object)obj).GetHashCode();
+            return obj.GetHashCode();
         }
     }
 }
