@@ -101,12 +101,12 @@ namespace SelreVik.Tests
             var swallower = new CantReplaceWarningSwallower();
             var other = new FailureDefinitionId(Guid.NewGuid());
 
-            var cannotMakeType = new FailuresAccessor("Replace");
+            var cannotMakeType = new FailuresAccessor();
             cannotMakeType.PostFailure(new FailureMessageAccessor(other));
             cannotMakeType.PostFailure(new FailureMessageAccessor(BuiltInFailures.FamilyFailures.CannotMakeTypeCB));
             Assert.Equal(FailureProcessingResult.ProceedWithRollBack, swallower.PreprocessFailures(cannotMakeType));
 
-            var retried = new FailuresAccessor("Replace");
+            var retried = new FailuresAccessor();
             retried.PostFailure(new FailureMessageAccessor(other), FailureResolutionType.Default,
                 FailureResolutionType.DeleteElements, FailureResolutionType.SetValue);
             var console = Console.Out;
@@ -122,7 +122,7 @@ namespace SelreVik.Tests
             }
             Assert.Contains("Cannot resolve failures - transaction will be rolled back.", output.ToString());
 
-            var harmless = new FailuresAccessor("Replace");
+            var harmless = new FailuresAccessor();
             harmless.PostFailure(new FailureMessageAccessor(other), FailureResolutionType.Default);
             Assert.Equal(FailureProcessingResult.Continue, swallower.PreprocessFailures(harmless));
         }

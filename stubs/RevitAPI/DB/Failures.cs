@@ -60,10 +60,7 @@ namespace Autodesk.Revit.DB
 
     public class FailuresAccessor
     {
-        private readonly string _transactionName;
         private readonly List<FailureMessageAccessor> _messages = new List<FailureMessageAccessor>();
-
-        public FailuresAccessor(string transactionName) { _transactionName = transactionName; }
 
         /// <summary>Posts a failure message, with the resolutions already tried on it.</summary>
         public void PostFailure(FailureMessageAccessor message, params FailureResolutionType[] attempted)
@@ -73,8 +70,6 @@ namespace Autodesk.Revit.DB
         }
 
         public IList<FailureMessageAccessor> GetFailureMessages() => _messages.AsReadOnly();
-
-        public string GetTransactionName() => _transactionName;
 
         public IList<FailureResolutionType> GetAttemptedResolutionTypes(FailureMessageAccessor message) =>
             message.AttemptedResolutions.AsReadOnly();

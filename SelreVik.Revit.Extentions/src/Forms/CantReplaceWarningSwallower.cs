@@ -17,24 +17,21 @@ namespace SelreVik.Revit.Extentions.Forms
 
         public FailureProcessingResult PreprocessFailures(FailuresAccessor failuresAccessor)
         {
-            List<FailureResolutionType> list = new List<FailureResolutionType>();
-            List<FailureMessageAccessor> list2 = new List<FailureMessageAccessor>();
             IList<FailureMessageAccessor> failureMessages = failuresAccessor.GetFailureMessages();
-            string transactionName = failuresAccessor.GetTransactionName();
             using (IEnumerator<FailureMessageAccessor> enumerator = failureMessages.GetEnumerator())
             {
                 while (enumerator.MoveNext())
                 {
-                    FailureMessageAccessor val = enumerator.Current;
-                    Int32 num = failuresAccessor.GetAttemptedResolutionTypes(val).Count<FailureResolutionType>();
+                    FailureMessageAccessor failureMessage = enumerator.Current;
+                    Int32 attemptedResolutionCount = failuresAccessor.GetAttemptedResolutionTypes(failureMessage).Count<FailureResolutionType>();
                     // Checked before the definition test, so a CannotMakeTypeCB message already
                     // tried three times still shows the dialog.
-                    if (num >= 3)
+                    if (attemptedResolutionCount >= 3)
                     {
                         TaskDialog.Show("Error", "Cannot resolve failures - transaction will be rolled back.");
                         return FailureProcessingResult.ProceedWithRollBack;
                     }
-                    if (val.GetFailureDefinitionId() == BuiltInFailures.FamilyFailures.CannotMakeTypeCB)
+                    if (failureMessage.GetFailureDefinitionId() == BuiltInFailures.FamilyFailures.CannotMakeTypeCB)
                     {
                         // Rolls back without a dialog.
                         return FailureProcessingResult.ProceedWithRollBack;
