@@ -24,11 +24,11 @@ namespace SelreVik.Revit.Extentions.Common.Controls
     }
     public class ListViewItemSorterForDefaultIndexes : System.Collections.Generic.IComparer<ListViewFieldsOrderListClass>
     {
-        public int Compare(ListViewFieldsOrderListClass index1, ListViewFieldsOrderListClass index2)
+        public int Compare(ListViewFieldsOrderListClass field1, ListViewFieldsOrderListClass field2)
         {
             // Orders by default position alone, restoring the original field order; a null entry
             // throws.
-            return index1.defaultIndex.CompareTo(index2.defaultIndex);
+            return field1.defaultIndex.CompareTo(field2.defaultIndex);
         }
     }
 
