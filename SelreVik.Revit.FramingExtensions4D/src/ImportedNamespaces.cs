@@ -1,4 +1,4 @@
-// Namespaces that SmartAssemblyTreeWindowVM imports and that the program's other parts, not in
+// Namespaces that SmartAssembliesTreeWindowVM imports and that the program's other parts, not in
 // this repository, fill. A namespace exists only where it holds a type, so each gets this marker.
 namespace Ac.Products.Licence
 {
